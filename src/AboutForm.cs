@@ -1,0 +1,48 @@
+using System.Windows.Forms;
+
+/// <summary>
+/// Shows the product name, version, author and build date.
+/// </summary>
+public sealed partial class AboutForm : System.Windows.Forms.Form {
+	private System.ComponentModel.IContainer components;
+	private System.Windows.Forms.Label label1;
+	private System.Windows.Forms.Label label2;
+	private System.Windows.Forms.Label label3;
+	private System.Windows.Forms.TextBox txtNewPassword;
+	private System.Windows.Forms.Button btnCancel;
+	private System.Windows.Forms.Button btnOK;
+	private System.Windows.Forms.Button btnConnect;
+	private System.Windows.Forms.PictureBox pictureBox1;
+	private System.Windows.Forms.ToolTip toolTip1;
+	private System.Windows.Forms.Button btnInfo;
+	private System.Windows.Forms.Label lblCompiled;
+	private System.Windows.Forms.Button btnAbout;
+
+
+	public AboutForm() {
+		//
+		// Required for Windows Form Designer support
+		//
+		InitializeComponent();
+
+		// This must follow InitializeComponent, which creates the labels written below. Each
+		// format string is resolved at run time and takes one argument.
+		this.Text = string.Format(StringResolver.ResolveString(838238279), GetProductTitle());
+		label1.Text = GetCopyrightText();
+		label2.Text = string.Format(StringResolver.ResolveString(838238295), GetVersionText());
+		label3.Text = GetAuthorText();
+		this.lblCompiled.Text = string.Format(StringResolver.ResolveString(838238311), GetCompiledDate());
+	}
+
+	/// <summary>
+	/// Clean up any resources being used.
+	/// </summary>
+	protected override void Dispose(bool disposing) {
+		if (disposing) {
+			if (components != null) {
+				components.Dispose();
+			}
+		}
+		base.Dispose(disposing);
+	}
+}

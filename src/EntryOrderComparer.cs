@@ -1,0 +1,8 @@
+using System.Collections.Generic;
+
+public sealed class EntryOrderComparer : System.Collections.Generic.IComparer<SyncNodeState> {
+	public int Compare(SyncNodeState x, SyncNodeState y)
+	{
+		return x.Depth.CompareTo(y.Depth);
+	}
+}

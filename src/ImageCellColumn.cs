@@ -1,0 +1,5 @@
+public sealed class ImageCellColumn : System.Windows.Forms.DataGridViewImageColumn {
+	public ImageCellColumn() {
+		this.CellTemplate = new TemplateCell();
+	}
+}

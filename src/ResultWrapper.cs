@@ -1,0 +1,11 @@
+using NZBcc;
+
+public sealed class ResultWrapper
+{
+    public ProgressInfo Wrapped;
+
+    public ResultWrapper(ProgressInfo s)
+    {
+        this.Wrapped = s;
+    }
+}
