@@ -5,7 +5,7 @@ internal sealed partial class BatchItem {
 	/// It is allocated at construction, so its counters exist, all at zero, before any update.
 	/// </summary>
 	private ProgressStats info = new ProgressStats();
-	private SelectedServer sc;
+	private NZBcc.ServerListboxItem sc;
 
 	public BatchItem() {
 	}

@@ -263,7 +263,7 @@ public sealed class MainForm : System.Windows.Forms.Form
 			request = new FileCheck();
 			request.goback = providerComboBox.SelectedIndex; request.api=1; request.command = "nzbcheck";
 			request.goback = providerComboBox.SelectedIndex;
-			request.hash = CheckService.ComputeFileHash(entry.batchObject.dj());
+			request.hash = CheckService.ComputeFileHash(entry.batchObject.GetFilename());
 			entry.hash = request.hash;
 			request.checks = new NZBCheck[]{};
 			requests[t++] = request;

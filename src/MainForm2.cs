@@ -109,7 +109,7 @@ public sealed partial class MainForm2 : Form	{
 			} else {
 				filename = settingsWindow.destinationTextBox.Text + Path.DirectorySeparatorChar + fi.Name.Substring(0, fi.Name.Length - fi.Extension.Length) + StringResolver.ResolveString(838242398) + fi.Extension;
 			}
-			npwriter.WriteOut(filedef, false, filename);
+			npwriter.ExportQueueToXml(filedef, false, filename);
 
 			filename = openFileDialog.FileName;
 			if ( settingsWindow.sourceTextBox.Text.Length == 0 ) {
@@ -117,7 +117,7 @@ public sealed partial class MainForm2 : Form	{
 			} else {
 				filename = settingsWindow.sourceTextBox.Text + Path.DirectorySeparatorChar + fi.Name.Substring(0, fi.Name.Length - fi.Extension.Length) + StringResolver.ResolveString(838242409) + fi.Extension;
 			}
-			npwriter.WriteOut(filedef, true, filename);
+			npwriter.ExportQueueToXml(filedef, true, filename);
 			
 		} catch (Exception ex) {
 			MessageBox.Show(StringResolver.ResolveString(838242421) + ex.Message, StringResolver.ResolveString(838239021), MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -249,21 +249,21 @@ public sealed partial class MainForm2 : Form	{
 			connectWorker.owner = this;
 			
 			DownloadWorker con = new DownloadWorker();
-			con.SetMode( this.settingsWindow.GetDownloadMode() );
-			con.SetFile( this.MasterQueue.Dequeue() );
-			con.SetSettings( this.settingsWindow.GetDefaultSettings() );
+			con.SetProtocolMode( this.settingsWindow.GetDownloadMode() );
+			con.SetSession( this.MasterQueue.Dequeue() );
+			con.SetServerSettings( this.settingsWindow.GetDefaultSettings() );
 			con.SetServers( this.settingsWindow.GetServerItems() );
-			con.SetTraversal( this.settingsWindow.IsServerTraversal() );
+			con.SetRetryEnabled( this.settingsWindow.IsServerTraversal() );
 			connectWorker.worker = con;
 
 			this.Invoke( new Action( connectWorker.Prepare ) );
 			
-			connectWorker.worker.AddCompletedHandler( new EventHandler( fileCompleted ) );
-			connectWorker.worker.AddSegmentHandler( new EventHandler( processArticleSubmission ) );
-			connectWorker.worker.AddLogHandler( new EventHandler( logEntryReceived ) );
-			ThreadStart start = new ThreadStart( connectWorker.worker.Run );
-			connectWorker.worker.GetFile().ChildNode.ImageIndex = 12;
-			connectWorker.worker.GetFile().ChildNode.SelectedImageIndex = 12;
+			connectWorker.worker.AddServerConnected( new EventHandler( fileCompleted ) );
+			connectWorker.worker.AddArticleChecked( new EventHandler( processArticleSubmission ) );
+			connectWorker.worker.AddErrorOccurred( new EventHandler( logEntryReceived ) );
+			ThreadStart start = new ThreadStart( connectWorker.worker.ProcessQueue );
+			connectWorker.worker.GetSession().ChildNode.ImageIndex = 12;
+			connectWorker.worker.GetSession().ChildNode.SelectedImageIndex = 12;
 			new Thread( start ).Start();
 
 			this.Connections.Add( connectWorker.worker );
@@ -357,7 +357,7 @@ public sealed partial class MainForm2 : Form	{
 				bool AllThreadsStopped = false;
 				for ( int i = 0; !AllThreadsStopped && i < 100; i++ ) {
 					foreach (DownloadWorker c in Connections) {
-						AllThreadsStopped = c.GetFile().IsExpanded;
+						AllThreadsStopped = c.GetSession().IsExpanded;
 						if (!AllThreadsStopped) {
 							System.Threading.Thread.Yield();
 							System.Threading.Thread.Sleep( 50 );
@@ -374,7 +374,7 @@ public sealed partial class MainForm2 : Form	{
 	public void FinalizeResults()
 	{
 		foreach (DownloadWorker c in Connections) {
-			c.Close();
+			c.Disconnect();
 		}
 		startButton.Enabled = false;
 		stopButton.Enabled = false;
@@ -555,17 +555,17 @@ public sealed partial class MainForm2 : Form	{
 			restarter.eventArgs = (FileSelectedEventArgs)e;
 			this.Invoke( new Action( restarter.ShowProgress ) );
 			restarter.worker = (DownloadWorker)sender;
-			if ( !restarter.worker.GetFile().IsSelected ) {
+			if ( !restarter.worker.GetSession().IsSelected ) {
 				this.Invoke( new Action( restarter.MarkMissing ) );
 				this.Invoke( new Action( restarter.ReportMissing ) );
-			} else if ( restarter.worker.GetFile().Priority == 0 ) {
+			} else if ( restarter.worker.GetSession().Priority == 0 ) {
 				this.Invoke( new Action( restarter.MarkPrimary ) );
 			} else {
 				this.Invoke( new Action( restarter.MarkFill ) );
 			}
 			if ( MasterQueue.Count > 0 ) {
-				restarter.worker.SetFile( MasterQueue.Dequeue() );
-				ThreadStart start = new ThreadStart( restarter.worker.Run );
+				restarter.worker.SetSession( MasterQueue.Dequeue() );
+				ThreadStart start = new ThreadStart( restarter.worker.ProcessQueue );
 				this.Invoke( new Action( restarter.PrepareNext ) );
 				new Thread( start ).Start();
 				this.Invoke( new Action( restarter.ShowStarted ) );
@@ -597,7 +597,7 @@ public sealed partial class MainForm2 : Form	{
 
 	private void stopButtonClick(object sender, EventArgs e) {
 		foreach (DownloadWorker c in this.Connections) {
-			c.CancelThread = true;
+			c.cancelRequested = true;
 		}
 		
 		this.startButton.Enabled = true;

@@ -22,6 +22,23 @@ internal sealed class ProgressStats {
 	internal float YearSpeed;
 	internal float MaxSpeed;
 	internal string[] Labels = new string[0];
+	internal long MissingBytes;
+	internal long PrimaryBytes;
+	internal float PrimaryPercentage;
+	internal long AvailableBytes;
+	internal int FileCount;
+	internal int IncompleteFiles;
+	internal int CompleteFiles;
+	internal float CompleteFilePercentage;
+	internal int MissingSegments;
+	internal int AvailableSegments;
+	internal float AvailableSegmentPercentage;
+	internal float PrimaryMissingShare;
+	internal float AvailableMissingShare;
+	internal float PrimaryShare;
+	internal float AvailableShare;
+	internal float AvailablePercentage;
+	internal string[] Servers = new string[0];
 
 	public ProgressStats() {
 	}

@@ -1,0 +1,17 @@
+internal sealed partial class BatchItem {
+	public void SetFilename(string filename) {
+		statusWindow = filename;
+	}
+
+	public string GetFilename() {
+		return statusWindow;
+	}
+
+	public void SetStats(ProgressStats stats) {
+		info = stats;
+	}
+
+	public ProgressStats GetStats() {
+		return info;
+	}
+}

@@ -1,0 +1,88 @@
+/*
+ * The nested helpers that carry each worker event onto the UI thread. MainForm2 fills their fields
+ * and runs one of their methods through Invoke; each hands on to the form member that updates the
+ * tree, the result panel, the log or the file summary.
+ */
+using System.Linq;
+
+public sealed partial class MainForm2 {
+	public enum DownloadMode {
+		None,
+		Stat,
+		Head
+	}
+
+	public enum ProcessState {
+		Loading,
+		Loaded,
+		Failed
+	}
+
+	private sealed partial class ConnectWorker {
+		/// <summary>
+		/// Shows every segment of the worker's file as not yet checked.
+		/// </summary>
+		public void Prepare() {
+			foreach (SyncNodeState segment in worker.GetSession().Segments) {
+				SetNodeImage(segment.Node, 7);
+			}
+		}
+	}
+
+	private sealed partial class ProgressLogger {
+		public void Write() {
+			owner.updateParent(eventArgs);
+		}
+	}
+
+	private sealed partial class ConnectionLogger {
+		public void Update() {
+			updateSegmentNode(eventArgs);
+		}
+	}
+
+	private sealed partial class QueueStatistics {
+		public void Apply() {
+			owner.ShowFileSummary(totalSegments, totalFiles, segmentSizes.Sum());
+		}
+	}
+
+	/// <summary>
+	/// Result panel states: 0 not checked, 1 missing, 2 found on the main server, 3 found with the
+	/// help of another server.
+	/// </summary>
+	private sealed partial class ConnectionRestarter {
+		public void ShowProgress() {
+			updateFileNode(eventArgs);
+		}
+
+		public void MarkMissing() {
+			owner.updateResultPanel(worker.GetSession().Index, 1);
+		}
+
+		/// <summary>
+		/// Logs the name of the file that was not found whole.
+		/// </summary>
+		public void ReportMissing() {
+			owner.updateParent(new FileSelectedEventArgs { Title = eventArgs.Message });
+		}
+
+		public void MarkPrimary() {
+			owner.updateResultPanel(worker.GetSession().Index, 2);
+		}
+
+		public void MarkFill() {
+			owner.updateResultPanel(worker.GetSession().Index, 3);
+		}
+
+		public void PrepareNext() {
+			foreach (SyncNodeState segment in worker.GetSession().Segments) {
+				SetNodeImage(segment.Node, 7);
+			}
+		}
+
+		public void ShowStarted() {
+			SetNodeImage(worker.GetSession().ChildNode, 12);
+		}
+	}
+}
