@@ -111,6 +111,9 @@ public sealed class ServerListForm : Form {
 			}
 		}
 		serverPropertyGrid.SelectedObject = null;
+		if (serverListBox.Items.Count > 0) {
+			serverListBox.SelectedIndex = 0;
+		}
 	}
 
 	private void ServerListForm_FormClosing(object sender, FormClosingEventArgs e) {
