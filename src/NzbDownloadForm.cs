@@ -164,7 +164,15 @@ public sealed class NzbDownloadForm : Form
                 // Send the message, wait for the response.
                 writer.WriteLine("ARTICLE <" + stripLineBreaks(segment.Title) + ">");
                 writer.Flush();
-                String response = reader.ReadLine();
+                // The reply line is read through the same reader as the article that follows it, so
+                // that no byte of the article is left behind in the StreamReader's buffer.
+                BinaryReader br = new BinaryReader(reader.BaseStream);
+                StringBuilder replyLine = new StringBuilder();
+                for (byte b = br.ReadByte(); b != '\n'; b = br.ReadByte())
+                {
+                    replyLine.Append((char)b);
+                }
+                String response = replyLine.ToString();
 
                 if (!response.StartsWith("220"))
                 {
@@ -173,7 +181,6 @@ public sealed class NzbDownloadForm : Form
                     this.Invoke((Action)delegate { this.EndBusy(); });
                     return;
                 }
-                BinaryReader br = new BinaryReader(reader.BaseStream);
                 int bytesToRead = 0;
                 int bigChunk = 1024 * 40;
                 if (segment.ByteCount > bigChunk)

@@ -19,9 +19,9 @@ internal sealed class NzbParser
             item.Index = index++;
             foreach (System.Xml.XmlNode node in elementsByTagName)
             {
-                item.FileName = node.Attributes["poster"].InnerText;
+                item.FileName = node.Attributes["subject"].InnerText;
                 item.Subject = node.Attributes["date"].InnerText;
-                item.Poster = node.Attributes["subject"].InnerText;
+                item.Poster = node.Attributes["poster"].InnerText;
                 Match match = Regex.Match(item.FileName, "\"([a-zA-Z\\.]+@[a-zA-Z\\.]+)\"");
                 if (match.Success)
                 {
