@@ -175,7 +175,7 @@ public sealed class MainForm : System.Windows.Forms.Form
 		// 
 		// olvColumn3
 		// 
-		this.ratioColumn.AspectName = "ratio";
+		this.ratioColumn.AspectName = "Completion";
 		this.ratioColumn.HeaderTextAlign = System.Windows.Forms.HorizontalAlignment.Right;
 		this.ratioColumn.Text = "Ratio";
 		this.ratioColumn.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
@@ -184,7 +184,7 @@ public sealed class MainForm : System.Windows.Forms.Form
 		// 
 		// olvColumn4
 		// 
-		this.lastCheckColumn.AspectName = "lastcheck";
+		this.lastCheckColumn.AspectName = "LastChecked";
 		this.lastCheckColumn.Sortable = false;
 		this.lastCheckColumn.Text = "Last completion";
 		this.lastCheckColumn.ToolTipText = "If file is not among the managed ones completion will always been 100%";
