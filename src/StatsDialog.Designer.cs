@@ -305,10 +305,10 @@ public sealed partial class StatsDialog {
 		textBox19.Text = stats.SegmentCount.ToString();
 		textBox20.Text = stats.AvailableSegments.ToString();
 		textBox21.Text = stats.MissingSegments.ToString();
-		ShowShares(givenGraph, stats.PrimaryShare, "Main server", stats.PrimaryPercentage, stats.PrimaryMissingShare);
-		ShowShares(nopGraph, stats.AvailableShare, "Available", stats.AvailablePercentage, stats.AvailableMissingShare);
-		ShowShares(ackCodeGraph, stats.CompleteFiles, "Complete files", stats.CompleteFilePercentage, stats.IncompleteFiles);
-		ShowShares(postRateGraph, stats.AvailableSegments, "Available segments", stats.AvailableSegmentPercentage, stats.MissingSegments);
+		ShowShares(givenGraph, stats.PrimaryShare, "Main server", stats.PrimaryPercentage, stats.PrimaryMissingShare, "Missing");
+		ShowShares(nopGraph, stats.AvailableShare, "Available", stats.AvailablePercentage, stats.AvailableMissingShare, "Missing");
+		ShowShares(ackCodeGraph, stats.CompleteFiles, "Complete files", stats.CompleteFilePercentage, stats.IncompleteFiles, "Incomplete files");
+		ShowShares(postRateGraph, stats.AvailableSegments, "Available segments", stats.AvailableSegmentPercentage, stats.MissingSegments, "Missing segments");
 		comboBoxServers.Items.Clear();
 		comboBoxServers.Items.AddRange(stats.Servers);
 		if (comboBoxServers.Items.Count > 0) {
@@ -316,11 +316,11 @@ public sealed partial class StatsDialog {
 		}
 	}
 
-	private static void ShowShares(Chart chart, double found, string foundLabel, float percentage, double missing) {
+	private static void ShowShares(Chart chart, double found, string foundLabel, float percentage, double missing, string missingLabel) {
 		DataPointCollection points = chart.Series[0].Points;
 		points.Clear();
 		points.AddY(found, string.Format("{0} {1:0.00} %", foundLabel, percentage));
-		points.AddY(missing, "Missing");
+		points.AddY(missing, missingLabel);
 		chart.Invalidate();
 	}
 
