@@ -76,7 +76,7 @@ public sealed partial class AboutForm {
 
 	private static string GetProductTitle() {
 		AssemblyTitleAttribute title = GetAttribute<AssemblyTitleAttribute>();
-		return title != null && title.Title.Length > 0 ? title.Title : Path.GetFileNameWithoutExtension(Assembly.GetExecutingAssembly().Location);
+		return title == null ? string.Empty : title.Title;
 	}
 
 	private static string GetCopyrightText() {

@@ -18,14 +18,18 @@ public sealed partial class MainForm2 {
 		Failed
 	}
 
+	/// <summary>
+	/// Shows every segment of a file that a worker is about to check as not yet checked.
+	/// </summary>
+	private static void showSegmentsUnchecked(NzbFileInfo file) {
+		foreach (SyncNodeState segment in file.Segments) {
+			SetNodeImage(segment.Node, 7);
+		}
+	}
+
 	private sealed partial class ConnectWorker {
-		/// <summary>
-		/// Shows every segment of the worker's file as not yet checked.
-		/// </summary>
 		public void Prepare() {
-			foreach (SyncNodeState segment in worker.GetSession().Segments) {
-				SetNodeImage(segment.Node, 7);
-			}
+			showSegmentsUnchecked(worker.GetSession());
 		}
 	}
 
@@ -76,9 +80,7 @@ public sealed partial class MainForm2 {
 		}
 
 		public void PrepareNext() {
-			foreach (SyncNodeState segment in worker.GetSession().Segments) {
-				SetNodeImage(segment.Node, 7);
-			}
+			showSegmentsUnchecked(worker.GetSession());
 		}
 
 		public void ShowStarted() {

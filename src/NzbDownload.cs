@@ -11,7 +11,6 @@ internal sealed class NzbDownload {
 	}
 
 	private readonly string path;
-	private List<NzbFileInfo> files;
 
 	public Verbosity Verbose = Verbosity.Low;
 
@@ -28,7 +27,7 @@ internal sealed class NzbDownload {
 	/// Reads the file as an NZB. A file that is not XML, or lists no file, makes it throw.
 	/// </summary>
 	public void ProcessQueue() {
-		files = NzbParser.ParseNzb(path);
+		List<NzbFileInfo> files = NzbParser.ParseNzb(path);
 		if (files.Count == 0) {
 			throw new InvalidDataException("The decoded file is not an NZB: it lists no file.");
 		}
@@ -46,7 +45,9 @@ internal sealed class NzbDownload {
 		File.Copy(path, outputPath, true);
 	}
 
+	/// <summary>
+	/// Nothing stays open between the calls, so there is nothing to release.
+	/// </summary>
 	public void Close() {
-		files = null;
 	}
 }
