@@ -93,11 +93,11 @@ public sealed class ServerListForm : Form {
 	/// </summary>
 	private void LoadSettings() {
 		NZBcc.Properties.Settings settings = NZBcc.Properties.Settings.Default;
-		statRadio.Checked = bool.Parse(settings.validationMethodStat);
-		headRadio.Checked = bool.Parse(settings.validationMethodHead);
+		statRadio.Checked = ReadFlag("validationMethodStat");
+		headRadio.Checked = ReadFlag("validationMethodHead");
 		traversalCheck.Checked = settings.servertraversal;
 		communityCheck.Checked = settings.communityeffort;
-		rewriteCheck.Checked = bool.Parse(settings.nzbrewrite);
+		rewriteCheck.Checked = ReadFlag("nzbrewrite");
 		destinationTextBox.Text = settings.nzbfilepath;
 		sourceTextBox.Text = settings.par2filepath;
 
@@ -114,6 +114,16 @@ public sealed class ServerListForm : Form {
 		if (serverListBox.Items.Count > 0) {
 			serverListBox.SelectedIndex = 0;
 		}
+	}
+
+	/// <summary>
+	/// Reads an option kept as "True" or "False". Under Mono, a setting saved while it still held its
+	/// default value comes back empty on the next start; its default applies then.
+	/// </summary>
+	private static bool ReadFlag(string name) {
+		NZBcc.Properties.Settings settings = NZBcc.Properties.Settings.Default;
+		string value = (string)settings[name];
+		return bool.Parse(value.Length > 0 ? value : (string)settings.Properties[name].DefaultValue);
 	}
 
 	private void ServerListForm_FormClosing(object sender, FormClosingEventArgs e) {

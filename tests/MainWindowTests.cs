@@ -43,20 +43,31 @@ public class MainWindowTests {
 		}
 	}
 
+	private static void CloseMainWindow() {
+		using (MainForm2 form = new MainForm2()) {
+			TestSupport.Call(form, "form1_FormClosing", form, new FormClosingEventArgs(CloseReason.UserClosing, false));
+		}
+		NZBcc.Properties.Settings.Default.Reload();
+	}
+
 	[Fact]
 	public void SettingsAreSavedWhenTheMainWindowCloses() {
 		TestSupport.UseFreshDataFolder();
-		NZBcc.Properties.Settings settings = NZBcc.Properties.Settings.Default;
-		settings.communityeffort = true;
-		settings.Save();
-		using (MainForm2 form = new MainForm2()) {
-			settings.communityeffort = false;
-			TestSupport.Call(form, "form1_FormClosing", form, new FormClosingEventArgs(CloseReason.UserClosing, false));
-			settings.communityeffort = true;
-			settings.Reload();
-			Assert.False(settings.communityeffort);
+		CloseMainWindow();
+		using (ServerListForm shown = new ServerListForm()) {
+			Assert.Equal(MainForm2.DownloadMode.Head, shown.GetDownloadMode());
+			Assert.True(shown.IsServerTraversal());
+			Assert.True(shown.IsCommunityEffort());
+			Assert.False(shown.rewriteCheck.Checked);
+			TestSupport.Get<CheckBox>(shown, "traversalCheck").Checked = false;
+			shown.DialogResult = DialogResult.OK;
+			TestSupport.Call(shown, "ServerListForm_FormClosing", shown, new FormClosingEventArgs(CloseReason.UserClosing, false));
 		}
-		settings.communityeffort = true;
-		settings.Save();
+		CloseMainWindow();
+		using (ServerListForm confirmed = new ServerListForm()) {
+			Assert.False(confirmed.IsServerTraversal());
+			Assert.Equal(MainForm2.DownloadMode.Head, confirmed.GetDownloadMode());
+		}
 	}
+
 }

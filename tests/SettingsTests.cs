@@ -83,9 +83,6 @@ public class SettingsTests {
 		TestSupport.Call(restarted, "ServerListForm_FormClosing", restarted, new FormClosingEventArgs(CloseReason.UserClosing, false));
 		Assert.Equal(MainForm2.DownloadMode.Stat, restarted.GetDownloadMode());
 		Assert.Equal(2, restarted.GetServerItems().Length);
-
-		NZBcc.Properties.Settings.Default.Reset();
-		NZBcc.Properties.Settings.Default.Reload();
 	}
 
 	[Fact]

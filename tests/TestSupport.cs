@@ -15,13 +15,15 @@ internal static class TestSupport {
 	private const BindingFlags Any = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
 
 	/// <summary>
-	/// Points the user's application data, where the program keeps its servers, at a new empty
-	/// folder.
+	/// Points the user's application data, where the program keeps its servers, and the folder of
+	/// its settings at a new empty folder, and starts the settings anew, as on a new machine.
 	/// </summary>
 	internal static void UseFreshDataFolder() {
 		string root = Path.Combine(Path.GetTempPath(), "checker-tests-" + Guid.NewGuid().ToString("N"));
 		Directory.CreateDirectory(root);
 		Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", root);
+		Environment.SetEnvironmentVariable("XDG_DATA_HOME", root);
+		typeof(NZBcc.Properties.Settings).GetField("defaultInstance", Any).SetValue(null, new NZBcc.Properties.Settings());
 	}
 
 	internal static object Call(object target, string name, params object[] args) {
