@@ -1,4 +1,6 @@
+using System;
 using System.IO;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -70,4 +72,12 @@ public class MainWindowTests {
 		}
 	}
 
+	[Fact]
+	public void AboutBoxShowsTheAssemblysCopyrightAndCompany() {
+		using (AboutForm about = new AboutForm()) {
+			Assembly program = typeof(AboutForm).Assembly;
+			Assert.Equal(((AssemblyCopyrightAttribute)Attribute.GetCustomAttribute(program, typeof(AssemblyCopyrightAttribute))).Copyright, TestSupport.Get<Label>(about, "label1").Text);
+			Assert.Equal(((AssemblyCompanyAttribute)Attribute.GetCustomAttribute(program, typeof(AssemblyCompanyAttribute))).Company, TestSupport.Get<Label>(about, "label3").Text);
+		}
+	}
 }
