@@ -112,7 +112,7 @@ public sealed class SetupWizardForm : Form {
             return;
         }
         wizardTabs.SelectedIndex = --i_slide;
-        if (i_slide - 1 == 0) {
+        if (i_slide == 0) {
             btnBack.Enabled = false;
         }
     }
@@ -249,6 +249,7 @@ public sealed class SetupWizardForm : Form {
         this.UserNameBox.Location = new Point(0x58, 0xf6);
         this.UserNameBox.MaxLength = 30;
         this.UserNameBox.Name = StringResolver.ResolveString(838252724);
+        this.UserNameBox.PasswordChar = '*';
         this.UserNameBox.Size = new Size(0x98, 20);
         this.UserNameBox.TabIndex = 5;
         this.PasswordBox.Location = new Point(0x58, 200);

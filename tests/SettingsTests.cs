@@ -27,6 +27,8 @@ public class SettingsTests {
 		using (SetupWizardForm wizard = new SetupWizardForm()) {
 			wizard.PasswordBox.Text = "user";
 			wizard.UserNameBox.Text = "secret";
+			// The second box of the login page takes the password, so it hides what is typed.
+			Assert.Equal('*', wizard.UserNameBox.PasswordChar);
 			wizard.ServerAddressBox.Text = "Main";
 			wizard.DatabaseNameBox.Text = "news.example.com";
 			for (int page = 0; page < 4; page++) {
