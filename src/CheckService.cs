@@ -128,9 +128,10 @@ internal sealed class CheckService
 	internal static string ComputeFileHash(string fulpath)
 	{
 		SHA384Managed sha = new SHA384Managed();
+		FileStream fstrm = null;
 		try
 		{
-			FileStream fstrm = new FileStream(fulpath, FileMode.Open, FileAccess.Read);
+			fstrm = new FileStream(fulpath, FileMode.Open, FileAccess.Read);
 			MemoryStream mstrm = new MemoryStream();
 			byte[] buf = new byte[fstrm.Length];
             System.IO.BinaryReader bnr = new System.IO.BinaryReader(fstrm);
@@ -161,6 +162,7 @@ internal sealed class CheckService
 			return sb.ToString();
 		}catch(Exception)
 		{
+			if (fstrm != null) fstrm.Close();
 			return string.Empty;
 		}
 	}

@@ -275,6 +275,7 @@ public sealed class MainForm : System.Windows.Forms.Form
 			
 			foreach(RootNZB item in resultsTree.Objects)
 			{
+				item.completions.Clear();
 				for(int i=0;i<results.Length;i++)
 				{
 					if(results[i].hash == item.hash)
@@ -293,7 +294,11 @@ public sealed class MainForm : System.Windows.Forms.Form
 		}
 		progressBar.Style = ProgressBarStyle.Continuous;
 		checkButton.Enabled = true;
-		if(found==0)
+		if(results == null)
+		{
+			MessageBox.Show(this, error, "QuaneRia - Availability request failed", MessageBoxButtons.OK, MessageBoxIcon.Error);
+		}
+		else if(found==0)
 		{
 			MessageBox.Show(this, "Seems like all files are missing from server", "QuaneRia - Availability request failed", MessageBoxButtons.OK, MessageBoxIcon.Information);
 		}

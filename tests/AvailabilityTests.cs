@@ -51,6 +51,8 @@ public class AvailabilityTests {
 					}
 					form.LoadRows(grid.Rows);
 					form.RunChecks();
+					// A second check replaces the completions that the first one listed.
+					form.RunChecks();
 
 					Assert.StartsWith("POST http://www.service.example/API/Client/GetCheckStats.aspx", requestLine);
 					List<RootNZB> entries = TestSupport.Get<List<RootNZB>>(form, "entries");
