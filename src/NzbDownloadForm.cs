@@ -121,6 +121,7 @@ public sealed class NzbDownloadForm : Form
             return;
         }
         _backfillItem = this.nzbFileSelect.CheckedItems[0];
+        this._stopDownload = false;
 
 
         Thread thread = new Thread(new ThreadStart(this.World));
@@ -142,6 +143,7 @@ public sealed class NzbDownloadForm : Form
                 if (this._stopDownload)
                 {
                     this.client.Close();
+                    this.Invoke((Action)delegate { this.EndBusy(); });
                     return;
                 }
             }
@@ -153,6 +155,7 @@ public sealed class NzbDownloadForm : Form
                 if (entry.Segments.Count == 0)
                 {
                     MessageBox.Show("This NZB is invalid and will not be processed.", "NzbChanger", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    this.Invoke((Action)delegate { this.EndBusy(); });
                     return;
                 }
 
@@ -199,6 +202,7 @@ public sealed class NzbDownloadForm : Form
                     if (this._stopDownload)
                     {
                         this.client.Close();
+                        this.Invoke((Action)delegate { this.EndBusy(); });
                         return;
                     }
                 }
@@ -310,7 +314,7 @@ public sealed class NzbDownloadForm : Form
                     continue;
                 }
                 pos++;
-                if (data[pos] == '\n')
+                if (pos < data.Length && data[pos] == '\n')
                 {
                     string line = sb.ToString();
                     int i = line.IndexOf(':');
@@ -332,7 +336,7 @@ public sealed class NzbDownloadForm : Form
                     sb.Clear();
                 }
                 pos++;
-            } while (!messageComplete);
+            } while (!messageComplete && pos < data.Length);
         }
 
         if (processingHeader)
@@ -351,7 +355,7 @@ public sealed class NzbDownloadForm : Form
                         continue;
                     }
                     pos++;
-                    if (data[pos] == '\n')
+                    if (pos < data.Length && data[pos] == '\n')
                     {
                         messageComplete = true;
                         string line = sb.ToString();
@@ -363,7 +367,7 @@ public sealed class NzbDownloadForm : Form
                         }
                     }
                     pos++;
-                } while (!messageComplete);
+                } while (!messageComplete && pos < data.Length);
             }
 
 
@@ -517,6 +521,7 @@ public sealed class NzbDownloadForm : Form
                     default:
                         this.failMessage = "Authenication problem: " + status;
                         this.hasInternet = false;
+                        this.client.Close();
                         return false;
                 }
                 //message/response
@@ -528,6 +533,7 @@ public sealed class NzbDownloadForm : Form
                 {
                     this.failMessage = "Authenication problem: " + rrr;
                     hasInternet = false;
+                    this.client.Close();
                     return false;
                 }
 
@@ -581,7 +587,7 @@ public sealed class NzbDownloadForm : Form
 
     public void BeginBusy()
     {
-        this.closeDialog.Enabled = false;
+        this.closeDialog.Enabled = true;
         this.downloadNZB.Enabled = false;
         this.selectAll.Enabled = false;
         this.SetStatus("Please wait...");

@@ -1,6 +1,8 @@
 using System;
 using System.IO;
 using System.Text;
+using System.Threading;
+using System.Windows.Forms;
 using NZBcc;
 using Xunit;
 
@@ -68,6 +70,51 @@ public class FirstSegmentTests {
 			settings.Password = "wrong";
 			Assert.False((bool)TestSupport.Call(form, "Connect"));
 			Assert.Equal("Authenication problem: 481 wrong password", TestSupport.Get<string>(form, "failMessage"));
+		}
+	}
+	[Fact]
+	public void StopEndsARunningDownloadAndDoesNotHoldBackTheNext() {
+		ManualResetEvent asked = new ManualResetEvent(false);
+		ManualResetEvent reply = new ManualResetEvent(false);
+		using (LoopbackServer server = new LoopbackServer(stream => {
+			LoopbackServer.WriteLine(stream, "200 ready");
+			LoopbackServer.ReadLine(stream);
+			LoopbackServer.WriteLine(stream, "381 more");
+			LoopbackServer.ReadLine(stream);
+			LoopbackServer.WriteLine(stream, "281 welcome");
+			if (LoopbackServer.ReadLine(stream).StartsWith("ARTICLE <")) {
+				asked.Set();
+				reply.WaitOne(10000);
+				LoopbackServer.WriteLine(stream, "220 0 <first@example.com>");
+			}
+		})) {
+			ServerListboxItem item = new ServerListboxItem();
+			item.Settings.HostName = "127.0.0.1";
+			item.Settings.PortNumber = server.Port;
+			item.Settings.Username = "reader";
+			using (NzbDownloadForm form = new NzbDownloadForm(new[] { item })) {
+				IntPtr handle = form.Handle;
+				string nzb = TestSupport.WriteTempFile(TestSupport.TwoFileNzb);
+				TestSupport.Call(form, "nzbFileDrop_DragDrop", null, new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { nzb }), 0, 0, 0, DragDropEffects.All, DragDropEffects.All));
+				TestSupport.Get<ListView>(form, "nzbFileSelect").Items[0].Checked = true;
+				Button stop = TestSupport.Get<Button>(form, "closeDialog");
+				Button download = TestSupport.Get<Button>(form, "downloadNZB");
+
+				// Stop pressed while nothing runs does not cancel the download that follows.
+				TestSupport.Call(form, "stopDownload_Click", stop, EventArgs.Empty);
+				TestSupport.Call(form, "downloadNZB_Click", download, EventArgs.Empty);
+				TestSupport.WaitFor(() => asked.WaitOne(0));
+				Assert.True(asked.WaitOne(0));
+				Assert.False(download.Enabled);
+
+				// Stop can be pressed while it runs, and the window is usable again afterwards.
+				Assert.True(stop.Enabled);
+				TestSupport.Call(form, "stopDownload_Click", stop, EventArgs.Empty);
+				reply.Set();
+				TestSupport.WaitFor(() => download.Enabled);
+				Assert.True(download.Enabled);
+				Assert.Equal(ProgressBarStyle.Blocks, TestSupport.Get<ProgressBar>(form, "defaultProgressBar").Style);
+			}
 		}
 	}
 }
