@@ -197,19 +197,20 @@ internal sealed class DownloadWorker {
 	}
 
 	/// <summary>
-	/// Holds a monitor on the delegate instance that is current at entry while the lock-free add
-	/// runs. The remaining Synchronized methods do the same for their events.
+	/// Holds a monitor on the delegate instance that is current at entry, or on the worker while
+	/// no handler is attached, while the lock-free add runs. The remaining Synchronized methods do
+	/// the same for their events.
 	/// </summary>
 	public void AddErrorOccurredSynchronized(System.EventHandler value) {
 		bool lockTaken = false;
 		System.EventHandler lockedHandler = null;
 		try {
-			System.Threading.Monitor.Enter((object)(lockedHandler = this.errorOccurred),
+			System.Threading.Monitor.Enter((object)(lockedHandler = this.errorOccurred) ?? this,
 				ref lockTaken);
 			this.AddErrorOccurred(value);
 		}
 		finally {
-			if (lockTaken) System.Threading.Monitor.Exit((object)lockedHandler);
+			if (lockTaken) System.Threading.Monitor.Exit((object)lockedHandler ?? this);
 		}
 	}
 
@@ -217,12 +218,12 @@ internal sealed class DownloadWorker {
 		bool lockTaken = false;
 		System.EventHandler lockedHandler = null;
 		try {
-			System.Threading.Monitor.Enter((object)(lockedHandler = this.errorOccurred),
+			System.Threading.Monitor.Enter((object)(lockedHandler = this.errorOccurred) ?? this,
 				ref lockTaken);
 			this.RemoveErrorOccurred(value);
 		}
 		finally {
-			if (lockTaken) System.Threading.Monitor.Exit((object)lockedHandler);
+			if (lockTaken) System.Threading.Monitor.Exit((object)lockedHandler ?? this);
 		}
 	}
 
@@ -230,12 +231,12 @@ internal sealed class DownloadWorker {
 		bool lockTaken = false;
 		System.EventHandler lockedHandler = null;
 		try {
-			System.Threading.Monitor.Enter((object)(lockedHandler = this.articleChecked),
+			System.Threading.Monitor.Enter((object)(lockedHandler = this.articleChecked) ?? this,
 				ref lockTaken);
 			this.AddArticleChecked(value);
 		}
 		finally {
-			if (lockTaken) System.Threading.Monitor.Exit((object)lockedHandler);
+			if (lockTaken) System.Threading.Monitor.Exit((object)lockedHandler ?? this);
 		}
 	}
 
@@ -243,12 +244,12 @@ internal sealed class DownloadWorker {
 		bool lockTaken = false;
 		System.EventHandler lockedHandler = null;
 		try {
-			System.Threading.Monitor.Enter((object)(lockedHandler = this.articleChecked),
+			System.Threading.Monitor.Enter((object)(lockedHandler = this.articleChecked) ?? this,
 				ref lockTaken);
 			this.RemoveArticleChecked(value);
 		}
 		finally {
-			if (lockTaken) System.Threading.Monitor.Exit((object)lockedHandler);
+			if (lockTaken) System.Threading.Monitor.Exit((object)lockedHandler ?? this);
 		}
 	}
 
@@ -271,12 +272,12 @@ internal sealed class DownloadWorker {
 		bool lockTaken = false;
 		System.EventHandler lockedHandler = null;
 		try {
-			System.Threading.Monitor.Enter((object)(lockedHandler = this.connectionFailed),
+			System.Threading.Monitor.Enter((object)(lockedHandler = this.connectionFailed) ?? this,
 				ref lockTaken);
 			this.AddConnectionFailed(value);
 		}
 		finally {
-			if (lockTaken) System.Threading.Monitor.Exit((object)lockedHandler);
+			if (lockTaken) System.Threading.Monitor.Exit((object)lockedHandler ?? this);
 		}
 	}
 
@@ -284,12 +285,12 @@ internal sealed class DownloadWorker {
 		bool lockTaken = false;
 		System.EventHandler lockedHandler = null;
 		try {
-			System.Threading.Monitor.Enter((object)(lockedHandler = this.connectionFailed),
+			System.Threading.Monitor.Enter((object)(lockedHandler = this.connectionFailed) ?? this,
 				ref lockTaken);
 			this.RemoveConnectionFailed(value);
 		}
 		finally {
-			if (lockTaken) System.Threading.Monitor.Exit((object)lockedHandler);
+			if (lockTaken) System.Threading.Monitor.Exit((object)lockedHandler ?? this);
 		}
 	}
 
@@ -297,12 +298,12 @@ internal sealed class DownloadWorker {
 		bool lockTaken = false;
 		System.EventHandler lockedHandler = null;
 		try {
-			System.Threading.Monitor.Enter((object)(lockedHandler = this.serverConnected),
+			System.Threading.Monitor.Enter((object)(lockedHandler = this.serverConnected) ?? this,
 				ref lockTaken);
 			this.AddServerConnected(value);
 		}
 		finally {
-			if (lockTaken) System.Threading.Monitor.Exit((object)lockedHandler);
+			if (lockTaken) System.Threading.Monitor.Exit((object)lockedHandler ?? this);
 		}
 	}
 
@@ -310,12 +311,12 @@ internal sealed class DownloadWorker {
 		bool lockTaken = false;
 		System.EventHandler lockedHandler = null;
 		try {
-			System.Threading.Monitor.Enter((object)(lockedHandler = this.serverConnected),
+			System.Threading.Monitor.Enter((object)(lockedHandler = this.serverConnected) ?? this,
 				ref lockTaken);
 			this.RemoveServerConnected(value);
 		}
 		finally {
-			if (lockTaken) System.Threading.Monitor.Exit((object)lockedHandler);
+			if (lockTaken) System.Threading.Monitor.Exit((object)lockedHandler ?? this);
 		}
 	}
 
@@ -617,6 +618,7 @@ internal sealed class DownloadWorker {
 		}
 
 		string response = string.Empty;
+		this.connectionClient.Close();
 		this.connectionClient = new TcpClient();
 		this.connectionClient.Connect(this.serverSettings.hostName, this.serverSettings.portNumber);
 		if (this.connectionClient.Connected) {
@@ -651,11 +653,12 @@ internal sealed class DownloadWorker {
 			string greeting = this.streamReader.ReadLine();
 			// Only the first three characters, the reply code, are compared against the two
 			// accepted greetings.
-			string code = greeting.Substring(0, 3);
+			string code = greeting == null || greeting.Length < 3 ? null : greeting.Substring(0, 3);
 			if (code == null ||
 				(code != StringResolver.ResolveString(838241569) && code != StringResolver.ResolveString(838241583))) {
 				this.lastError = StringResolver.ResolveString(838241589) + greeting;
 				this.raiseInformationalMessage(this.lastError);
+				this.connectionClient.Close();
 				return false;
 			}
 
@@ -668,6 +671,7 @@ internal sealed class DownloadWorker {
 				if (!response.StartsWith(StringResolver.ResolveString(838241788))) {
 					this.lastError = StringResolver.ResolveString(838241674) + response;
 					this.raiseInformationalMessage(this.lastError);
+					this.connectionClient.Close();
 					return false;
 				}
 
@@ -675,8 +679,8 @@ internal sealed class DownloadWorker {
 				this.streamWriter.Flush();
 				response = this.streamReader.ReadLine();
 				// A refused password also sends the resolved command, raises connectionFailed with
-				// the server's reply and closes the streams. A refused user name only reports the
-				// error.
+				// the server's reply and closes the streams. A refused user name reports the error
+				// and closes the connection.
 				if (!response.StartsWith(StringResolver.ResolveString(838241877))) {
 					this.lastError = StringResolver.ResolveString(838241674) + response;
 					this.raiseInformationalMessage(this.lastError);

@@ -46,7 +46,9 @@ public class CheckHelperTests {
 			TestSupport.Call(form, "processArticleSubmission", worker, new FileSelectedEventArgs { Segment = segment });
 			Assert.Equal(10, segment.Node.ImageIndex);
 
-			TestSupport.Call(form, "logEntryReceived", worker, new FileSelectedEventArgs { Title = "server refused" });
+			// The synchronized add attaches a handler to an event that has none yet.
+			worker.AddErrorOccurredSynchronized(new EventHandler((sender, e) => TestSupport.Call(form, "logEntryReceived", sender, e)));
+			TestSupport.Call(worker, "raiseInformationalMessage", "server refused");
 			Assert.Contains("server refused", TestSupport.Get<TextBox>(form, "status").Text);
 			Assert.Equal(8, TestSupport.Get<TabPage>(form, "logTab").ImageIndex);
 
@@ -74,9 +76,11 @@ public class CheckHelperTests {
 	[Fact]
 	public void StartedCheckLogsTheServersRefusedGreeting() {
 		TestSupport.UseFreshDataFolder();
+		bool closed = false;
 		using (LoopbackServer server = new LoopbackServer(stream => {
 			LoopbackServer.WriteLine(stream, "500 no service");
 			LoopbackServer.ReadLine(stream);
+			closed = true;
 		})) {
 			ServerListForm settings = new ServerListForm();
 			ServerListboxItem item = new ServerListboxItem();
@@ -98,6 +102,9 @@ public class CheckHelperTests {
 				TestSupport.WaitFor(() => log.Text.Contains("500 no service"));
 				Assert.Contains("500 no service", log.Text);
 				Assert.Equal(12, TestSupport.Get<List<NzbFileInfo>>(form, "MasterNzbFileList")[0].ChildNode.ImageIndex);
+				// The refused connection is closed, so that the next Connect dials again.
+				TestSupport.WaitFor(() => closed);
+				Assert.True(closed);
 			}
 		}
 	}
