@@ -12,7 +12,7 @@ using System.Windows.Forms;
 public sealed partial class ResultPanel : System.Windows.Forms.UserControl {
 	private EventHandler hoverChanged;
 	/// <summary>
-	/// This is taken once in the constructor, and later resizes do not update it.
+	/// This is the client area, taken in the constructor and again on each resize.
 	/// </summary>
 	private Rectangle panelBounds;
 	private System.ComponentModel.IContainer components;
@@ -29,20 +29,21 @@ public sealed partial class ResultPanel : System.Windows.Forms.UserControl {
 
 	public ResultPanel() {
 		InitializeComponent();
-		panelBounds = this.Bounds;
+		panelBounds = this.ClientRectangle;
 		InitializeCells();
 		ResetCells();
 	}
 
 	protected override void OnResize(EventArgs e) {
 		base.OnResize(e);
-		int columns = this.Size.Width / cellSize;
+		panelBounds = this.ClientRectangle;
+		int columns = Math.Max(this.Size.Width / cellSize, 1);
 		int rows = this.Size.Height / cellSize;
 		// Example: width 150 and height 30 give 10 columns by 2 rows, which is 20 cells. With 40
 		// brushes, rows becomes 4 and the height becomes 63. The resize that this new size raises
 		// then finds 4 rows enough and stops.
 		if (rows * columns < cellBrushes.Length) {
-			rows = cellBrushes.Length / columns;
+			rows = (cellBrushes.Length + columns - 1) / columns;
 			this.Size = new Size(this.Size.Width, rows * cellSize + 3);
 		}
 	}
@@ -72,9 +73,9 @@ public sealed partial class ResultPanel : System.Windows.Forms.UserControl {
 			hoverCell.X = hoverCell.Y = -1;
 		}
 		else {
-			int column = e.X / 24;
-			int row = e.Y / 24;
-			// Example: a pointer at (50, 30) gives column 2 and row 1. Moving within that same
+			int column = e.X / cellSize;
+			int row = e.Y / cellSize;
+			// Example: a pointer at (50, 30) gives column 3 and row 2. Moving within that same
 			// cell returns without repainting or raising the event.
 			if (column == hoverCell.X && row == hoverCell.Y) {
 				return;

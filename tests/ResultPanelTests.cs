@@ -33,4 +33,22 @@ public class ResultPanelTests {
 			}
 		}
 	}
+	[Fact]
+	public void PanelHoldsEveryCellAndFindsTheOneUnderThePointer() {
+		using (ResultPanel panel = new ResultPanel()) {
+			// Ten columns hold 25 cells in three rows, the last one part filled.
+			panel.SetItemCount(25);
+			panel.Size = new Size(150, 15);
+			Assert.Equal(3 * 15 + 3, panel.Height);
+
+			panel.Size = new Size(300, 60);
+			TestSupport.Call(panel, "OnMouseMove", new MouseEventArgs(MouseButtons.None, 0, 160, 40, 0));
+			Assert.Equal(new Point(10, 2), TestSupport.Get<Point>(panel, "hoverCell"));
+
+			// A panel narrower than one cell holds one cell a row.
+			panel.SetItemCount(2);
+			panel.Size = new Size(10, 15);
+			Assert.Equal(2 * 15 + 3, panel.Height);
+		}
+	}
 }
