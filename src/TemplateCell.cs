@@ -30,14 +30,16 @@ internal sealed class TemplateCell : DataGridViewImageCell {
 	}
 
 	protected override object GetFormattedValue(object value, int rowIndex, ref DataGridViewCellStyle cellStyle, TypeConverter valueTypeConverter, TypeConverter formattedValueTypeConverter, DataGridViewDataErrorContexts context) {
-		Graphics graphics = Graphics.FromImage(placeholderImage);
-		graphics.FillRectangle(new SolidBrush(Color.Red), 0, 0, 100, 1);
+		using (Graphics graphics = Graphics.FromImage(placeholderImage)) {
+			graphics.FillRectangle(Brushes.Red, 0, 0, 100, 1);
+		}
 		return placeholderImage;
 	}
 
 	protected override void Paint(Graphics graphics, Rectangle clipBounds, Rectangle cellBounds, int rowIndex, DataGridViewElementStates cellState, object value, object formattedValue, string errorText, DataGridViewCellStyle cellStyle, DataGridViewAdvancedBorderStyle advancedBorderStyle, DataGridViewPaintParts paintParts) {
-		// value must be a boxed int, matching the ValueType that the constructor sets.
-		int percentage = (int)value;
+		// value is a boxed int, matching the ValueType that the constructor sets; any other value,
+		// such as the empty value of a new row, paints as 0.
+		int percentage = value is int ? (int)value : 0;
 		float fraction = percentage / 100f;
 		Brush foreBrush = new SolidBrush(cellStyle.ForeColor);
 		base.Paint(graphics, clipBounds, cellBounds, rowIndex, cellState, value, formattedValue, errorText, cellStyle, advancedBorderStyle, paintParts & ~DataGridViewPaintParts.ContentForeground);
@@ -51,13 +53,14 @@ internal sealed class TemplateCell : DataGridViewImageCell {
 			// shades from dark green on the left to light green on the right.
 			gradientBrush = new LinearGradientBrush(barRect, startColor, Color.LightGreen, gradientMode);
 			graphics.FillRectangle(gradientBrush, barRect);
+			gradientBrush.Dispose();
 			graphics.DrawString(percentage.ToString() + StringResolver.ResolveString(838241147), cellStyle.Font, foreBrush, (float)(cellBounds.X + (cellBounds.Width - 15) / 2), (float)(cellBounds.Y + 2));
 			return;
 		}
 
 		// When there is no bar, text on the current row uses the selection fore colour, and any
-		// other row uses the normal fore colour.
-		if (this.DataGridView.CurrentRow.Index == rowIndex) {
+		// other row, or every row while there is no current one, uses the normal fore colour.
+		if (this.DataGridView.CurrentRow != null && this.DataGridView.CurrentRow.Index == rowIndex) {
 			graphics.DrawString(percentage.ToString() + StringResolver.ResolveString(838241147), cellStyle.Font, new SolidBrush(cellStyle.SelectionForeColor), (float)(cellBounds.X + (cellBounds.Width - 15) / 2), (float)(cellBounds.Y + 2));
 			return;
 		}

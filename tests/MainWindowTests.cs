@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
@@ -33,6 +34,13 @@ public class MainWindowTests {
 			Assert.Equal(0, ((BatchItem)grid.Rows[0].Tag).GetStats().TotalBytes);
 			Button startButton = TestSupport.Get<Button>(form, "startButton");
 			Assert.True(startButton.Enabled);
+
+			// The completion cells paint with no current row, and with no value.
+			grid.CurrentCell = null;
+			grid.Rows[1].Cells[3].Value = null;
+			using (Bitmap bitmap = new Bitmap(grid.Width, grid.Height)) {
+				grid.DrawToBitmap(bitmap, new Rectangle(Point.Empty, grid.Size));
+			}
 
 			grid.CurrentCell = grid.Rows[0].Cells[1];
 			TestSupport.Call(form, "rowListGridContextMenu_ItemClicked", null, new ToolStripItemClickedEventArgs(TestSupport.Get<ToolStripMenuItem>(form, "menuRemove")));
