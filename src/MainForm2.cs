@@ -453,6 +453,7 @@ public sealed partial class MainForm2 : Form	{
 			foreach( System.Collections.Generic.KeyValuePair<string, string> dictVal in n.Metadata ) {
 				if ( !serverNames.ContainsKey( dictVal.Key ) ) {
 					serversFoundString = serversFoundString + dictVal.Value + StringResolver.ResolveString(838242808);
+					serverNames.Add( dictVal.Key, dictVal.Key );
 				}
 			}
 		}
@@ -770,6 +771,7 @@ public sealed partial class MainForm2 : Form	{
 					StatsDialog statsForm = new StatsDialog();
 					statsForm.OpenCharts(chartData);
 					statsForm.ShowDialog(this);
+					statsForm.Dispose();
 				}
 			}
 		}
@@ -870,7 +872,7 @@ public sealed partial class MainForm2 : Form	{
 			MasterNzbFileList = NzbParser.ParseNzb( openFileDialog.FileName );
 			MasterQueue.Clear();
 			MasterQueue = new Queue<NzbFileInfo>( MasterNzbFileList );
-			resultPanel.SetItemCount( MasterQueue.Count );
+			this.Invoke( new Action( delegate { resultPanel.SetItemCount( MasterQueue.Count ); } ) );
 			statistics.totalSegments = MasterNzbFileList.Select( m => m.Segments.Count ).Sum();
 			statistics.totalFiles = MasterNzbFileList.Count;
 			statistics.segmentSizes = MasterNzbFileList.Select( m => m.Segments.Sum( s => s.ByteCount ) );
@@ -879,7 +881,7 @@ public sealed partial class MainForm2 : Form	{
 		catch (Exception)
 		{
 			WindowStatus = ProcessState.Failed;
-			articleProgressBar.Style = ProgressBarStyle.Continuous;
+			this.Invoke( new Action( delegate { articleProgressBar.Style = ProgressBarStyle.Continuous; } ) );
 			MessageBox.Show( StringResolver.ResolveString(838244918), StringResolver.ResolveString(838245084), MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly );
 		}
 	}
