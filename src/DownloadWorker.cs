@@ -335,7 +335,7 @@ internal sealed class DownloadWorker {
 	}
 
 	private void raiseArticleChecked(SyncNodeState state) {
-		// IsChecked is set only when a handler is attached. IsHandled carries IsExpanded, which
+		// IsChecked is set only when a handler is attached. IsHandled carries IsFound, which
 		// CheckArticle sets when the server has the article.
 		if (this.articleChecked != null) {
 			state.IsChecked = true;
@@ -343,7 +343,7 @@ internal sealed class DownloadWorker {
 			DownloadWorker m = this;
 			FileSelectedEventArgs e = new FileSelectedEventArgs();
 			e.Segment = state;
-			e.IsHandled = state.IsExpanded;
+			e.IsHandled = state.IsFound;
 			p.Invoke(m, e);
 		}
 	}
@@ -351,10 +351,10 @@ internal sealed class DownloadWorker {
 	private void raiseServerConnected(string message, bool complete) {
 		// Records the primary server's name and host once per session before completion is
 		// reported.
-		if (!this.session.Attributes.ContainsKey(this.serverSettings.ServerName)) {
-			this.session.Attributes.Add(this.serverSettings.ServerName, this.serverSettings.HostName);
+		if (!this.session.Servers.ContainsKey(this.serverSettings.ServerName)) {
+			this.session.Servers.Add(this.serverSettings.ServerName, this.serverSettings.HostName);
 		}
-		this.session.IsExpanded = true;
+		this.session.IsChecked = true;
 		if (this.serverConnected != null) {
 			EventHandler p = this.serverConnected;
 			DownloadWorker m = this;
@@ -468,18 +468,18 @@ internal sealed class DownloadWorker {
 									if (this.Connect()) {
 										found = this.CheckArticle(ref state);
 										if (found) {
-											// Index is raised only for a segment found on a backup
+											// ServerIndex is raised only for a segment found on a backup
 											// server.
-											state.Index++;
+											state.ServerIndex++;
 										}
-										// Priority rises once for each backup that accepted a
+										// FillServerCount rises once for each backup that accepted a
 										// connection, whether or not it had the segment.
-										this.session.Priority++;
-										if (!this.session.Attributes.ContainsKey(backup.ServerName)) {
-											this.session.Attributes.Add(backup.serverName, backup.HostName);
+										this.session.FillServerCount++;
+										if (!this.session.Servers.ContainsKey(backup.ServerName)) {
+											this.session.Servers.Add(backup.serverName, backup.HostName);
 										}
-										if (!this.session.Metadata.ContainsKey(backup.ServerName)) {
-											this.session.Metadata.Add(backup.serverName, backup.HostName);
+										if (!this.session.FillServers.ContainsKey(backup.ServerName)) {
+											this.session.FillServers.Add(backup.serverName, backup.HostName);
 										}
 										this.Disconnect();
 									}
@@ -500,8 +500,8 @@ internal sealed class DownloadWorker {
 				}
 
 				// An empty segment list gives 0 == 0, so such a file counts as complete.
-				this.session.IsSelected = foundCount == this.session.Segments.Count;
-				this.raiseServerConnected(this.session.FileName, this.session.IsSelected);
+				this.session.IsComplete = foundCount == this.session.Segments.Count;
+				this.raiseServerConnected(this.session.FileName, this.session.IsComplete);
 			}
 		}
 		catch (Exception localex) {
@@ -513,7 +513,7 @@ internal sealed class DownloadWorker {
 	}
 
 	/// <summary>
-	/// Asks the current server about one segment by its Title and returns whether the reply shows
+	/// Asks the current server about one segment by its MessageId and returns whether the reply shows
 	/// that it exists. A miss is also reported through errorOccurred with the server name.
 	/// </summary>
 	private bool CheckArticle(ref SyncNodeState state) {
@@ -523,12 +523,12 @@ internal sealed class DownloadWorker {
 			// Stat mode needs a single reply line, and a match on the resolved prefix marks the
 			// segment as found.
 			if (this.protocolMode == MainForm2.DownloadMode.Stat) {
-				this.streamWriter.WriteLine(StringResolver.ResolveString(838241417) + state.Title + StringResolver.ResolveString(838241428));
+				this.streamWriter.WriteLine(StringResolver.ResolveString(838241417) + state.MessageId + StringResolver.ResolveString(838241428));
 				this.streamWriter.Flush();
 				response = this.streamReader.ReadLine();
 				if (response.StartsWith(StringResolver.ResolveString(838241436))) {
 					found = true;
-					state.IsExpanded = true;
+					state.IsFound = true;
 				}
 				else {
 					this.raiseInformationalMessage(StringResolver.ResolveString(838241450) + this.serverSettings.ServerName);
@@ -536,17 +536,17 @@ internal sealed class DownloadWorker {
 			}
 
 			// Head mode reads the rest of a successful reply up to the resolved terminator line or
-			// the end of the stream, so the next command's reply is read in step. IsExpanded is
+			// the end of the stream, so the next command's reply is read in step. IsFound is
 			// set only if at least one line comes before the terminator.
 			if (this.protocolMode == MainForm2.DownloadMode.Head) {
-				this.streamWriter.WriteLine(StringResolver.ResolveString(838241615) + state.Title + StringResolver.ResolveString(838241428));
+				this.streamWriter.WriteLine(StringResolver.ResolveString(838241615) + state.MessageId + StringResolver.ResolveString(838241428));
 				this.streamWriter.Flush();
 				response = this.streamReader.ReadLine();
 				if (response.StartsWith(StringResolver.ResolveString(838241626))) {
 					found = true;
 					while ((response = this.streamReader.ReadLine()) != null &&
 						response != StringResolver.ResolveString(838241632)) {
-						state.IsExpanded = true;
+						state.IsFound = true;
 					}
 				}
 				else {
@@ -561,12 +561,12 @@ internal sealed class DownloadWorker {
 			// The retry always uses the Stat-mode command, whatever protocolMode is. A second
 			// failure is only reported, leaving found false.
 			try {
-				this.streamWriter.WriteLine(StringResolver.ResolveString(838241417) + state.Title + StringResolver.ResolveString(838241428));
+				this.streamWriter.WriteLine(StringResolver.ResolveString(838241417) + state.MessageId + StringResolver.ResolveString(838241428));
 				this.streamWriter.Flush();
 				response = this.streamReader.ReadLine();
 				if (response.StartsWith(StringResolver.ResolveString(838241436))) {
 					found = true;
-					state.IsExpanded = true;
+					state.IsFound = true;
 				}
 			}
 			catch (Exception retryex) {

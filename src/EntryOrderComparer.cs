@@ -3,6 +3,6 @@ using System.Collections.Generic;
 public sealed class EntryOrderComparer : System.Collections.Generic.IComparer<SyncNodeState> {
 	public int Compare(SyncNodeState x, SyncNodeState y)
 	{
-		return x.Depth.CompareTo(y.Depth);
+		return x.Number.CompareTo(y.Number);
 	}
 }

@@ -84,7 +84,7 @@ public sealed partial class MainForm2 {
 		}
 
 		public void ShowStarted() {
-			SetNodeImage(worker.GetSession().ChildNode, 12);
+			SetNodeImage(worker.GetSession().Node, 12);
 		}
 	}
 }

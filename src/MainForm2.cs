@@ -222,13 +222,13 @@ public sealed partial class MainForm2 : Form	{
 				MasterQueue = new Queue<NzbFileInfo>( this.MasterNzbFileList );
 
 				this.qualityProgressBar.Value = 0;
-				foreach ( NzbFileInfo nzbentry in this.MasterNzbFileList.Where( m => m.IsExpanded ) )
+				foreach ( NzbFileInfo nzbentry in this.MasterNzbFileList.Where( m => m.IsChecked ) )
 				{
-					nzbentry.IsExpanded = false;
+					nzbentry.IsChecked = false;
 					
-					SetNodeImage( nzbentry.ChildNode, 0 );
+					SetNodeImage( nzbentry.Node, 0 );
 					foreach ( SyncNodeState article in nzbentry.Segments ) {
-						article.IsExpanded = false;
+						article.IsFound = false;
 						article.IsChecked = false;
 						SetNodeImage( article.Node, 7 );
 					}
@@ -262,8 +262,8 @@ public sealed partial class MainForm2 : Form	{
 			connectWorker.worker.AddArticleChecked( new EventHandler( processArticleSubmission ) );
 			connectWorker.worker.AddErrorOccurred( new EventHandler( logEntryReceived ) );
 			ThreadStart start = new ThreadStart( connectWorker.worker.ProcessQueue );
-			connectWorker.worker.GetSession().ChildNode.ImageIndex = 12;
-			connectWorker.worker.GetSession().ChildNode.SelectedImageIndex = 12;
+			connectWorker.worker.GetSession().Node.ImageIndex = 12;
+			connectWorker.worker.GetSession().Node.SelectedImageIndex = 12;
 			new Thread( start ).Start();
 
 			this.Connections.Add( connectWorker.worker );
@@ -297,7 +297,7 @@ public sealed partial class MainForm2 : Form	{
 		{
 			ParentNode = new TreeNode(ParentFile.FileName, 0, 0);
 			ParentNode.Tag = ParentFile;
-			ParentFile.ChildNode = ParentNode;
+			ParentFile.Node = ParentNode;
 			ServerNode = new TreeNode(StringResolver.ResolveString(838242571), 4, 4);
 			SubjectNode = new TreeNode(StringResolver.ResolveString(838240283), 1, 1);
 			ArticleNode = new TreeNode(StringResolver.ResolveString(838242582), 6, 6);
@@ -310,12 +310,12 @@ public sealed partial class MainForm2 : Form	{
 				ServerNode.Nodes.Add(new TreeNode(s, 5, 5));
 			}
 			TreeNode SubjectNode2 = new TreeNode(StringResolver.ResolveString(838242599), 1, 1);
-			ParentFile.ListNode = SubjectNode2;
+			ParentFile.ServersNode = SubjectNode2;
 			SubjectNode.Nodes.Add(SubjectNode2);
 			
 			foreach (SyncNodeState article in ParentFile.Segments)
 			{
-				CnxnNode = new TreeNode(article.Title, 7, 7);
+				CnxnNode = new TreeNode(article.MessageId, 7, 7);
 				CnxnNode.Tag = article;
 				article.Node = CnxnNode;
 				ArticleNode.Nodes.Add(CnxnNode);
@@ -333,7 +333,7 @@ public sealed partial class MainForm2 : Form	{
 	}
 
 	private static void updateSegmentNode(FileSelectedEventArgs result) {
-		result.Segment.Node.ImageIndex = result.Segment.IsExpanded ? 10 : 11;
+		result.Segment.Node.ImageIndex = result.Segment.IsFound ? 10 : 11;
 		result.Segment.Node.SelectedImageIndex = result.Segment.Node.ImageIndex;
 	}
 	
@@ -342,7 +342,7 @@ public sealed partial class MainForm2 : Form	{
 			return;
 		
 		lock ( StatusLocker ) {
-			IEnumerable<NzbFileInfo> finishedFiles = MasterNzbFileList.Where( m => m.IsExpanded );
+			IEnumerable<NzbFileInfo> finishedFiles = MasterNzbFileList.Where( m => m.IsChecked );
 			qualityProgressBar.Value = finishedFiles.Count();
 			int percentChecked = ( qualityProgressBar.Value * 100 / qualityProgressBar.Maximum );
 			rowListGrid.Rows[ CurrentlyProcessing ].Cells[ StringResolver.ResolveString(838242756) ].Value = percentChecked;
@@ -357,7 +357,7 @@ public sealed partial class MainForm2 : Form	{
 				bool AllThreadsStopped = false;
 				for ( int i = 0; !AllThreadsStopped && i < 100; i++ ) {
 					foreach (DownloadWorker c in Connections) {
-						AllThreadsStopped = c.GetSession().IsExpanded;
+						AllThreadsStopped = c.GetSession().IsChecked;
 						if (!AllThreadsStopped) {
 							System.Threading.Thread.Yield();
 							System.Threading.Thread.Sleep( 50 );
@@ -393,8 +393,8 @@ public sealed partial class MainForm2 : Form	{
 			
 			for ( int i = 0; i < MasterNzbFileList[z].Segments.Count; i++ ) {					
 				grandTotalBytes += f.Segments[i].ByteCount;
-				if ( f.Segments[ i ].IsExpanded ) {
-					if ( f.Segments[ i ].Index == 0 ) { // Main server
+				if ( f.Segments[ i ].IsFound ) {
+					if ( f.Segments[ i ].ServerIndex == 0 ) { // Main server
 						primaryTotalBytes += f.Segments[ i ].ByteCount;
 						availableTotalBytes += f.Segments[ i ].ByteCount;
 						availableTotalArticles++;
@@ -413,7 +413,7 @@ public sealed partial class MainForm2 : Form	{
 		totalArticles = missingTotalArticles + availableTotalArticles;
 		availableArticlePercentage = availableTotalArticles * 100f / totalArticles;
 
-		IEnumerable<NzbFileInfo> completeFiles = MasterNzbFileList.Where( m => m.IsSelected );
+		IEnumerable<NzbFileInfo> completeFiles = MasterNzbFileList.Where( m => m.IsComplete );
 		int completeFileCount = completeFiles.Count();
 		int incompleteFileCount = MasterNzbFileList.Count - completeFileCount;
 		float completeFilePercentage = completeFileCount * 100f / MasterNzbFileList.Count;
@@ -445,12 +445,12 @@ public sealed partial class MainForm2 : Form	{
 		Dictionary<string, string> serverNames = new Dictionary<string, string>(15);
 		for( int c = 0; c < MasterNzbFileList.Count; c++ ) {
 			NzbFileInfo n = MasterNzbFileList[c];
-			foreach( System.Collections.Generic.KeyValuePair<string, string> dictVal in n.Attributes ) {
+			foreach( System.Collections.Generic.KeyValuePair<string, string> dictVal in n.Servers ) {
 				if ( !serverNames.ContainsKey( dictVal.Key ) ) {
 					serverNames.Add( dictVal.Key, dictVal.Key );
 				}
 			}
-			foreach( System.Collections.Generic.KeyValuePair<string, string> dictVal in n.Metadata ) {
+			foreach( System.Collections.Generic.KeyValuePair<string, string> dictVal in n.FillServers ) {
 				if ( !serverNames.ContainsKey( dictVal.Key ) ) {
 					serversFoundString = serversFoundString + dictVal.Value + StringResolver.ResolveString(838242808);
 					serverNames.Add( dictVal.Key, dictVal.Key );
@@ -556,10 +556,10 @@ public sealed partial class MainForm2 : Form	{
 			restarter.eventArgs = (FileSelectedEventArgs)e;
 			this.Invoke( new Action( restarter.ShowProgress ) );
 			restarter.worker = (DownloadWorker)sender;
-			if ( !restarter.worker.GetSession().IsSelected ) {
+			if ( !restarter.worker.GetSession().IsComplete ) {
 				this.Invoke( new Action( restarter.MarkMissing ) );
 				this.Invoke( new Action( restarter.ReportMissing ) );
-			} else if ( restarter.worker.GetSession().Priority == 0 ) {
+			} else if ( restarter.worker.GetSession().FillServerCount == 0 ) {
 				this.Invoke( new Action( restarter.MarkPrimary ) );
 			} else {
 				this.Invoke( new Action( restarter.MarkFill ) );
@@ -581,19 +581,19 @@ public sealed partial class MainForm2 : Form	{
 	}
 
 	private static void updateFileNode(FileSelectedEventArgs result) {
-		result.File.ChildNode.ImageIndex = result.File.IsSelected ? 10 : 11;
-		if ( result.File.Priority > 0 && result.File.IsSelected ) {
-			result.File.ChildNode.ImageIndex = 13;
+		result.File.Node.ImageIndex = result.File.IsComplete ? 10 : 11;
+		if ( result.File.FillServerCount > 0 && result.File.IsComplete ) {
+			result.File.Node.ImageIndex = 13;
 		}
-		result.File.ChildNode.SelectedImageIndex = result.File.ChildNode.ImageIndex;
+		result.File.Node.SelectedImageIndex = result.File.Node.ImageIndex;
 		StringBuilder nodeText = new StringBuilder(512);
 		string separator = string.Empty;
-		foreach ( KeyValuePair<string, string> entry in result.File.Attributes ) {
+		foreach ( KeyValuePair<string, string> entry in result.File.Servers ) {
 			nodeText.Append( separator );
 			nodeText.Append( entry.Value );
 			separator = StringResolver.ResolveString(838242902);
 		}
-		result.File.ListNode.Text = nodeText.ToString();
+		result.File.ServersNode.Text = nodeText.ToString();
 	}
 
 	private void stopButtonClick(object sender, EventArgs e) {

@@ -165,7 +165,7 @@ public sealed class NzbDownloadForm : Form
                 SyncNodeState segment = entry.Segments[0];
 
                 // Send the message, wait for the response.
-                writer.WriteLine("ARTICLE <" + stripLineBreaks(segment.Title) + ">");
+                writer.WriteLine("ARTICLE <" + stripLineBreaks(segment.MessageId) + ">");
                 writer.Flush();
                 // The reply line is read through the same reader as the article that follows it, so
                 // that no byte of the article is left behind in the StreamReader's buffer.

@@ -20,7 +20,7 @@ internal sealed class NzbParser
             foreach (System.Xml.XmlNode node in elementsByTagName)
             {
                 item.FileName = node.Attributes["subject"].InnerText;
-                item.Subject = node.Attributes["date"].InnerText;
+                item.Date = node.Attributes["date"].InnerText;
                 item.Poster = node.Attributes["poster"].InnerText;
                 Match match = Regex.Match(item.FileName, "\"([a-zA-Z\\.]+@[a-zA-Z\\.]+)\"");
                 if (match.Success)
@@ -46,7 +46,7 @@ internal sealed class NzbParser
                         {
                             int result = 0;
                             int.TryParse(node4.Attributes["number"].InnerText, out result);
-                            item.Segments.Add(new SyncNodeState { Title = node4.InnerText, IsExpanded = false, ByteCount = int.Parse(node4.Attributes["bytes"].InnerText), Path = node4.Attributes["number"].InnerText, Depth = result });
+                            item.Segments.Add(new SyncNodeState { MessageId = node4.InnerText, IsFound = false, ByteCount = int.Parse(node4.Attributes["bytes"].InnerText), NumberText = node4.Attributes["number"].InnerText, Number = result });
                         }
                     }
                 }

@@ -1,7 +1,7 @@
 /*
  * Writes a list of files to an NZB-style XML file. A declaration, a document type and a comment
  * come first, then one root element with a file element for each selected file. Each file element
- * has three attributes taken from its subject, poster and file name, a groups element with one
+ * has three attributes taken from its date, poster and file name, a groups element with one
  * child per group, and a segments element with one child per segment. The whole document is built
  * in memory and saved in one step at the end.
  */
@@ -29,7 +29,7 @@ internal sealed class NzbWriter {
 			if (file.HasRecoveryFiles == withRecoveryFiles) {
 				XmlNode fileNode = document.CreateNode(XmlNodeType.Element, StringResolver.ResolveString(838242049), root.NamespaceURI);
 				XmlAttribute attribute = document.CreateAttribute(StringResolver.ResolveString(838242062));
-				attribute.InnerText = file.Subject;
+				attribute.InnerText = file.Date;
 				fileNode.Attributes.Append(attribute);
 				attribute = document.CreateAttribute(StringResolver.ResolveString(838242073));
 				attribute.InnerText = file.Poster;
@@ -48,12 +48,12 @@ internal sealed class NzbWriter {
 				XmlNode segmentsNode = document.CreateNode(XmlNodeType.Element, StringResolver.ResolveString(838242255), string.Empty);
 				foreach (SyncNodeState segment in file.Segments) {
 					XmlNode segmentNode = document.CreateNode(XmlNodeType.Element, StringResolver.ResolveString(838242264), string.Empty);
-					// The segment's Title becomes the element text, and its Path and ByteCount are
-					// stored as attributes. Example: a segment of 500000 bytes gets the attribute
+					// The segment's MessageId becomes the element text, and its NumberText and ByteCount
+					// are stored as attributes. Example: a segment of 500000 bytes gets the attribute
 					// text 500000.
-					segmentNode.InnerText = segment.Title;
+					segmentNode.InnerText = segment.MessageId;
 					attribute = document.CreateAttribute(StringResolver.ResolveString(838242282));
-					attribute.InnerText = segment.Path;
+					attribute.InnerText = segment.NumberText;
 					segmentNode.Attributes.Append(attribute);
 					attribute = document.CreateAttribute(StringResolver.ResolveString(838242293));
 					attribute.InnerText = segment.ByteCount.ToString();

@@ -7,12 +7,12 @@ public sealed class SyncNodeState
     }
 
     internal long ByteCount = 0L;
-    internal bool IsExpanded = false;
+    internal bool IsFound = false;
     internal TreeNode Node;
     internal bool IsChecked;
-    internal string Title = string.Empty;
-    internal string Path = string.Empty;
-    internal int Depth;
+    internal string MessageId = string.Empty;
+    internal string NumberText = string.Empty;
+    internal int Number;
     internal string Label = StringResolver.ResolveString(838249169);
-    internal int Index;
+    internal int ServerIndex;
 }

@@ -42,7 +42,7 @@ public class CheckHelperTests {
 			DownloadWorker worker = new DownloadWorker();
 
 			SyncNodeState segment = files[0].Segments[0];
-			segment.IsExpanded = true;
+			segment.IsFound = true;
 			TestSupport.Call(form, "processArticleSubmission", worker, new FileSelectedEventArgs { Segment = segment });
 			Assert.Equal(10, segment.Node.ImageIndex);
 
@@ -52,19 +52,19 @@ public class CheckHelperTests {
 			Assert.Contains("server refused", TestSupport.Get<TextBox>(form, "status").Text);
 			Assert.Equal(8, TestSupport.Get<TabPage>(form, "logTab").ImageIndex);
 
-			files[0].IsSelected = true;
-			files[0].Priority = 1;
-			files[0].Attributes.Add("Main", "news.example.com");
-			files[0].Attributes.Add("Fill", "fill.example.com");
+			files[0].IsComplete = true;
+			files[0].FillServerCount = 1;
+			files[0].Servers.Add("Main", "news.example.com");
+			files[0].Servers.Add("Fill", "fill.example.com");
 			worker.SetSession(files[0]);
 			TestSupport.Call(form, "fileCompleted", worker, new FileSelectedEventArgs { File = files[0], Message = files[0].FileName });
-			Assert.Equal(13, files[0].ChildNode.ImageIndex);
-			Assert.StartsWith("news.example.com", files[0].ListNode.Text);
-			Assert.EndsWith("fill.example.com", files[0].ListNode.Text);
+			Assert.Equal(13, files[0].Node.ImageIndex);
+			Assert.StartsWith("news.example.com", files[0].ServersNode.Text);
+			Assert.EndsWith("fill.example.com", files[0].ServersNode.Text);
 
 			worker.SetSession(files[1]);
 			TestSupport.Call(form, "fileCompleted", worker, new FileSelectedEventArgs { File = files[1], Message = files[1].FileName });
-			Assert.Equal(11, files[1].ChildNode.ImageIndex);
+			Assert.Equal(11, files[1].Node.ImageIndex);
 			Assert.Contains(files[1].FileName, TestSupport.Get<TextBox>(form, "status").Text);
 
 			System.Drawing.Brush[] cells = TestSupport.Get<System.Drawing.Brush[]>(TestSupport.Get<ResultPanel>(form, "resultPanel"), "cellBrushes");
@@ -101,7 +101,7 @@ public class CheckHelperTests {
 				TextBox log = TestSupport.Get<TextBox>(form, "status");
 				TestSupport.WaitFor(() => log.Text.Contains("500 no service"));
 				Assert.Contains("500 no service", log.Text);
-				Assert.Equal(12, TestSupport.Get<List<NzbFileInfo>>(form, "MasterNzbFileList")[0].ChildNode.ImageIndex);
+				Assert.Equal(12, TestSupport.Get<List<NzbFileInfo>>(form, "MasterNzbFileList")[0].Node.ImageIndex);
 				// The refused connection is closed, so that the next Connect dials again.
 				TestSupport.WaitFor(() => closed);
 				Assert.True(closed);
