@@ -2,8 +2,8 @@
  * Checks whether each segment of one NZB file exists on a news server. ProcessQueue connects
  * through Connect (plain or TLS, with a greeting check and an optional login), then asks
  * CheckArticle about each segment in order, in Stat or Head mode. On a miss it can switch
- * serverSettings to each usable backup in tempList and afterwards reconnect to the primary.
- * Results leave only through four events: articleChecked for each segment, serverConnected once at
+ * serverSettings to each usable backup in backupServers and afterwards reconnect to the primary.
+ * Results leave only through four events: articleChecked for each segment, fileChecked once at
  * the end, errorOccurred for messages and connectionFailed for a refused login. SetSession,
  * SetServerSettings and SetProtocolMode must be called before ProcessQueue.
  */
@@ -27,13 +27,13 @@ internal sealed class DownloadWorker {
 	/// These are the backup servers passed to SetServers. During fallback, an entry whose Settings
 	/// is the primary instance, compared by reference, is skipped.
 	/// </summary>
-	private ServerListboxItem[] tempList;
+	private ServerListboxItem[] backupServers;
 	private StreamWriter serverWriter;
 	/// <summary>
 	/// When set, ProcessQueue quits the server before checking the next segment.
 	/// </summary>
 	internal bool cancelRequested;
-	private EventHandler serverConnected;
+	private EventHandler fileChecked;
 	private EventHandler articleChecked;
 	private EventHandler connectionFailed;
 	private EventHandler errorOccurred;
@@ -74,7 +74,7 @@ internal sealed class DownloadWorker {
 
 	#region Methods
 	internal void SetServers(ServerListboxItem[] serverlist) {
-		this.tempList = serverlist;
+		this.backupServers = serverlist;
 	}
 
 	#region MethodsForEvents
@@ -84,13 +84,13 @@ internal sealed class DownloadWorker {
 	/// otherwise it retries with the newer value. The other Add and Remove methods follow the same
 	/// loop.
 	/// </summary>
-	public void AddServerConnected(System.EventHandler value) {
-		System.EventHandler handler2, handler = this.serverConnected;
+	public void AddFileChecked(System.EventHandler value) {
+		System.EventHandler handler2, handler = this.fileChecked;
 		do {
 			handler2 = handler;
 			System.EventHandler handler3 = (System.EventHandler)System.Delegate.Combine(
 				handler2, value);
-			handler = System.Threading.Interlocked.CompareExchange(ref this.serverConnected,
+			handler = System.Threading.Interlocked.CompareExchange(ref this.fileChecked,
 				handler3, handler2);
 		}
 		while (handler != handler2);
@@ -100,13 +100,13 @@ internal sealed class DownloadWorker {
 	/// Removing a handler that is not subscribed leaves the delegate unchanged, because
 	/// Delegate.Remove then returns its first argument.
 	/// </summary>
-	public void RemoveServerConnected(System.EventHandler value) {
-		System.EventHandler handler2, handler = this.serverConnected;
+	public void RemoveFileChecked(System.EventHandler value) {
+		System.EventHandler handler2, handler = this.fileChecked;
 		do {
 			handler2 = handler;
 			System.EventHandler handler3 = (System.EventHandler)System.Delegate.Remove(
 				handler2, value);
-			handler = System.Threading.Interlocked.CompareExchange(ref this.serverConnected,
+			handler = System.Threading.Interlocked.CompareExchange(ref this.fileChecked,
 				handler3, handler2);
 		}
 		while (handler != handler2);
@@ -294,26 +294,26 @@ internal sealed class DownloadWorker {
 		}
 	}
 
-	public void AddServerConnectedSynchronized(System.EventHandler value) {
+	public void AddFileCheckedSynchronized(System.EventHandler value) {
 		bool lockTaken = false;
 		System.EventHandler lockedHandler = null;
 		try {
-			System.Threading.Monitor.Enter((object)(lockedHandler = this.serverConnected) ?? this,
+			System.Threading.Monitor.Enter((object)(lockedHandler = this.fileChecked) ?? this,
 				ref lockTaken);
-			this.AddServerConnected(value);
+			this.AddFileChecked(value);
 		}
 		finally {
 			if (lockTaken) System.Threading.Monitor.Exit((object)lockedHandler ?? this);
 		}
 	}
 
-	public void RemoveServerConnectedSynchronized(System.EventHandler value) {
+	public void RemoveFileCheckedSynchronized(System.EventHandler value) {
 		bool lockTaken = false;
 		System.EventHandler lockedHandler = null;
 		try {
-			System.Threading.Monitor.Enter((object)(lockedHandler = this.serverConnected) ?? this,
+			System.Threading.Monitor.Enter((object)(lockedHandler = this.fileChecked) ?? this,
 				ref lockTaken);
-			this.RemoveServerConnected(value);
+			this.RemoveFileChecked(value);
 		}
 		finally {
 			if (lockTaken) System.Threading.Monitor.Exit((object)lockedHandler ?? this);
@@ -326,11 +326,9 @@ internal sealed class DownloadWorker {
 	private void raiseInformationalMessage(string str) {
 		// The message travels in the Title of the event arguments, with this worker as the sender.
 		if (this.errorOccurred != null) {
-			EventHandler p = this.errorOccurred;
-			DownloadWorker m = this;
 			FileSelectedEventArgs e = new FileSelectedEventArgs();
 			e.Title = str;
-			p.Invoke(m, e);
+			this.errorOccurred(this, e);
 		}
 	}
 
@@ -339,32 +337,28 @@ internal sealed class DownloadWorker {
 		// CheckArticle sets when the server has the article.
 		if (this.articleChecked != null) {
 			state.IsChecked = true;
-			EventHandler p = this.articleChecked;
-			DownloadWorker m = this;
 			FileSelectedEventArgs e = new FileSelectedEventArgs();
 			e.Segment = state;
 			e.IsHandled = state.IsFound;
-			p.Invoke(m, e);
+			this.articleChecked(this, e);
 		}
 	}
 
-	private void raiseServerConnected(string message, bool complete) {
+	private void raiseFileChecked(string message, bool complete) {
 		// Records the primary server's name and host once per session before completion is
 		// reported.
 		if (!this.session.Servers.ContainsKey(this.serverSettings.ServerName)) {
 			this.session.Servers.Add(this.serverSettings.ServerName, this.serverSettings.HostName);
 		}
 		this.session.IsChecked = true;
-		if (this.serverConnected != null) {
-			EventHandler p = this.serverConnected;
-			DownloadWorker m = this;
+		if (this.fileChecked != null) {
 			FileSelectedEventArgs e = new FileSelectedEventArgs();
 			e.Message = message;
 			// This is true only when every segment was found, as computed at the end of
 			// ProcessQueue.
 			e.IsHandled = complete;
 			e.File = this.session;
-			p.Invoke(m, e);
+			this.fileChecked(this, e);
 		}
 	}
 
@@ -418,7 +412,7 @@ internal sealed class DownloadWorker {
 				int foundCount = 0;
 				for (int index = 0; index < this.session.Segments.Count; index++) {
 					// Cancelling sends the resolved command, reads one reply line, closes the
-					// streams and returns. No articleChecked or serverConnected is raised for the
+					// streams and returns. No articleChecked or fileChecked is raised for the
 					// remaining segments.
 					if (this.cancelRequested) {
 						this.streamWriter.WriteLine(StringResolver.ResolveString(838241532));
@@ -443,7 +437,7 @@ internal sealed class DownloadWorker {
 						if (!found) {
 							// With no backups, or with retry disabled, a miss is final for this
 							// segment.
-							if (this.tempList == null || this.tempList.Length <= 0 || !this.retryEnabled) {
+							if (this.backupServers == null || this.backupServers.Length <= 0 || !this.retryEnabled) {
 								break;
 							}
 
@@ -454,8 +448,8 @@ internal sealed class DownloadWorker {
 							// backup.
 							this.Disconnect();
 							found = false;
-							for (int serverIndex = 0; !found && serverIndex < this.tempList.Length; serverIndex++) {
-								ServerSettings backup = this.tempList[serverIndex].Settings;
+							for (int serverIndex = 0; !found && serverIndex < this.backupServers.Length; serverIndex++) {
+								ServerSettings backup = this.backupServers[serverIndex].Settings;
 								// This skips the primary (compared by reference), disabled servers
 								// and servers with a blank host, user name or password. Example:
 								// with A as primary, B disabled and C usable, only C is tried, and
@@ -501,14 +495,13 @@ internal sealed class DownloadWorker {
 
 				// An empty segment list gives 0 == 0, so such a file counts as complete.
 				this.session.IsComplete = foundCount == this.session.Segments.Count;
-				this.raiseServerConnected(this.session.FileName, this.session.IsComplete);
+				this.raiseFileChecked(this.session.FileName, this.session.IsComplete);
 			}
 		}
-		catch (Exception localex) {
+		catch (Exception ex) {
 			// Any exception, including a refused TCP connection, ends the run and is reported only
 			// through errorOccurred.
-			string errorStr = localex.Message;
-			this.raiseInformationalMessage(errorStr);
+			this.raiseInformationalMessage(ex.Message);
 		}
 	}
 
@@ -579,12 +572,10 @@ internal sealed class DownloadWorker {
 
 	private void raiseConnectionFailed(string str) {
 		if (this.connectionFailed != null) {
-			EventHandler p = this.connectionFailed;
-			DownloadWorker m = this;
 			FileSelectedEventArgs e = new FileSelectedEventArgs();
 			e.File = this.session;
 			e.Title = str;
-			p.Invoke(m, e);
+			this.connectionFailed(this, e);
 		}
 	}
 

@@ -258,7 +258,7 @@ public sealed partial class MainForm2 : Form	{
 
 			this.Invoke( new Action( connectWorker.Prepare ) );
 			
-			connectWorker.worker.AddServerConnected( new EventHandler( fileCompleted ) );
+			connectWorker.worker.AddFileChecked( new EventHandler( fileCompleted ) );
 			connectWorker.worker.AddArticleChecked( new EventHandler( processArticleSubmission ) );
 			connectWorker.worker.AddErrorOccurred( new EventHandler( logEntryReceived ) );
 			ThreadStart start = new ThreadStart( connectWorker.worker.ProcessQueue );
