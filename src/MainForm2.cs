@@ -628,13 +628,13 @@ public sealed partial class MainForm2 : Form	{
 			if (initialSettings.ShowDialog(this) == System.Windows.Forms.DialogResult.OK) {
 				NZBcc.ServerListboxItem lix = new NZBcc.ServerListboxItem();
 				NZBcc.ServerSettings us = new NZBcc.ServerSettings();
-				us.Username = initialSettings.PasswordBox.Text;
-				us.Password = initialSettings.UserNameBox.Text;
-				us.ServerName = initialSettings.ServerAddressBox.Text;
-				us.HostName = initialSettings.DatabaseNameBox.Text;
+				us.Username = initialSettings.UserNameBox.Text;
+				us.Password = initialSettings.PasswordBox.Text;
+				us.ServerName = initialSettings.ServerNameBox.Text;
+				us.HostName = initialSettings.HostNameBox.Text;
 				us.PortNumber = (int)initialSettings.PortNumeric.Value;
-				us.MaxConnections = (int)initialSettings.TimeoutNumeric.Value;
-				us.EnableSSL = initialSettings.OptionCheck.Checked;
+				us.MaxConnections = (int)initialSettings.ConnectionsNumeric.Value;
+				us.EnableSSL = initialSettings.SslCheck.Checked;
 				lix.Settings = us;
 				us.listboxItem = lix;
 				settingsWindow.serverListBox.Items.Add( lix );

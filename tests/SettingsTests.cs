@@ -25,12 +25,12 @@ public class SettingsTests {
 	public void WizardServerIsSavedAndReadBackOnTheNextStart() {
 		TestSupport.UseFreshDataFolder();
 		using (SetupWizardForm wizard = new SetupWizardForm()) {
-			wizard.PasswordBox.Text = "user";
-			wizard.UserNameBox.Text = "secret";
+			wizard.UserNameBox.Text = "user";
+			wizard.PasswordBox.Text = "secret";
 			// The second box of the login page takes the password, so it hides what is typed.
-			Assert.Equal('*', wizard.UserNameBox.PasswordChar);
-			wizard.ServerAddressBox.Text = "Main";
-			wizard.DatabaseNameBox.Text = "news.example.com";
+			Assert.Equal('*', wizard.PasswordBox.PasswordChar);
+			wizard.ServerNameBox.Text = "Main";
+			wizard.HostNameBox.Text = "news.example.com";
 			for (int page = 0; page < 4; page++) {
 				TestSupport.Call(wizard, "btnNext_Click", null, System.EventArgs.Empty);
 			}
