@@ -35,7 +35,7 @@ public sealed partial class MainForm2 {
 
 	private sealed partial class ProgressLogger {
 		public void Write() {
-			owner.updateParent(eventArgs);
+			owner.appendLog(eventArgs);
 		}
 	}
 
@@ -68,7 +68,7 @@ public sealed partial class MainForm2 {
 		/// Logs the name of the file that was not found whole.
 		/// </summary>
 		public void ReportMissing() {
-			owner.updateParent(new FileSelectedEventArgs { Title = eventArgs.Message });
+			owner.appendLog(new FileSelectedEventArgs { Title = eventArgs.Message });
 		}
 
 		public void MarkPrimary() {

@@ -76,7 +76,7 @@ public sealed partial class MainForm2 : Form	{
 		}
 	}
 	
-	private void openTextBoxData() {
+	private void loadCurrentFile() {
 		// Reset some settings.
 		this.statusLabel.Text = string.Empty;
 		this.startButton.Enabled = false;
@@ -90,7 +90,7 @@ public sealed partial class MainForm2 : Form	{
 		this.startParseThread();
 	}
 
-	private void updateNzbStatusListbox(List<NzbFileInfo> filedef) {
+	private void writeRewrittenNzbs(List<NzbFileInfo> filedef) {
 		try {
 			NzbWriter npwriter = new NzbWriter();
 			string filename = openFileDialog.FileName;
@@ -144,7 +144,7 @@ public sealed partial class MainForm2 : Form	{
 			sizeText = string.Format(StringResolver.ResolveString(838242366), totalBytes);
 		}
 		sizeTextBox.Text = sizeText;
-		this.updateRowGrid(MasterNzbFileList);
+		this.fillFileTree(MasterNzbFileList);
 		qualityProgressBar.Style = ProgressBarStyle.Continuous;
 		articleProgressBar.Style = ProgressBarStyle.Continuous;
 		startButton.Enabled = true;
@@ -203,7 +203,7 @@ public sealed partial class MainForm2 : Form	{
 			this.currentFileTextBox.Text = row.Cells[ StringResolver.ResolveString(838242483) ].Value.ToString() + StringResolver.ResolveString(838242390) + row.Cells[ StringResolver.ResolveString(838242493) ].Value.ToString();
 			this.openFileDialog.FileName = this.currentFileTextBox.Text;
 			this.WindowStatus = ProcessState.Loading;
-			this.openTextBoxData();
+			this.loadCurrentFile();
 		}
 	}
 	
@@ -259,7 +259,7 @@ public sealed partial class MainForm2 : Form	{
 			this.Invoke( new Action( connectWorker.Prepare ) );
 			
 			connectWorker.worker.AddFileChecked( new EventHandler( fileCompleted ) );
-			connectWorker.worker.AddArticleChecked( new EventHandler( processArticleSubmission ) );
+			connectWorker.worker.AddArticleChecked( new EventHandler( segmentChecked ) );
 			connectWorker.worker.AddErrorOccurred( new EventHandler( logEntryReceived ) );
 			ThreadStart start = new ThreadStart( connectWorker.worker.ProcessQueue );
 			connectWorker.worker.GetSession().Node.ImageIndex = 12;
@@ -284,12 +284,12 @@ public sealed partial class MainForm2 : Form	{
 	private void logMessage(string message) {
 	}
 
-	private void updateParent(FileSelectedEventArgs args) {
+	private void appendLog(FileSelectedEventArgs args) {
 		this.status.AppendText(args.Title + StringResolver.ResolveString(838242563));
 		this.logTab.ImageIndex = 8;
 	}
 		
-	private void updateRowGrid(List<NzbFileInfo> filedef) {
+	private void fillFileTree(List<NzbFileInfo> filedef) {
 		fileTree.Nodes.Clear();
 		fileTree.BeginUpdate();
 		TreeNode ParentNode, ServerNode, SubjectNode, ArticleNode, CnxnNode;
@@ -325,7 +325,7 @@ public sealed partial class MainForm2 : Form	{
 		fileTree.EndUpdate();
 	}
 
-	private void processArticleSubmission(object obj, EventArgs e) {		
+	private void segmentChecked(object obj, EventArgs e) {		
 		ConnectionLogger logger = new ConnectionLogger();
 		logger.owner = this;
 		logger.eventArgs = (FileSelectedEventArgs)e;
@@ -380,7 +380,7 @@ public sealed partial class MainForm2 : Form	{
 		stopButton.Enabled = false;
 		this.Refresh();
 		if ( settingsWindow.rewriteCheck.Checked ) {
-			this.updateNzbStatusListbox( MasterNzbFileList );
+			this.writeRewrittenNzbs( MasterNzbFileList );
 		}
 
 		long grandTotalBytes = 0, primaryTotalBytes = 0, availableTotalBytes = 0, missingTotalBytes = 0;
@@ -467,15 +467,13 @@ public sealed partial class MainForm2 : Form	{
 
 		rowListGrid.Rows[ CurrentlyProcessing ].Cells[ StringResolver.ResolveString(838242688) ].Value = string.Format( StringResolver.ResolveString(838242711), primaryPercentage );
 
-		NZBcc.InfoWrapper globalScope = new NZBcc.InfoWrapper();
-		globalScope.filename = this.openFileDialog.FileName;
-		globalScope.mainServer = this.settingsWindow.GetDefaultSettings().hostName;
-		globalScope.fillServers = serversFoundString.TrimEnd(new char[0]);
-		globalScope.completion = primaryPercentage;
+		NZBcc.InfoWrapper info = new NZBcc.InfoWrapper();
+		info.filename = this.openFileDialog.FileName;
+		info.mainServer = this.settingsWindow.GetDefaultSettings().hostName;
+		info.fillServers = serversFoundString.TrimEnd(new char[0]);
+		info.completion = primaryPercentage;
 
-		System.Threading.ParameterizedThreadStart ts = new System.Threading.ParameterizedThreadStart(this.updateHashesAndStatus);
-
-		new System.Threading.Thread(ts).Start(globalScope);
+		new System.Threading.Thread(new System.Threading.ParameterizedThreadStart(this.updateHashesAndStatus)).Start(info);
 		
 		if (rowListGrid.Rows.Count > 0)
 		{

@@ -43,7 +43,7 @@ public class CheckHelperTests {
 
 			SyncNodeState segment = files[0].Segments[0];
 			segment.IsFound = true;
-			TestSupport.Call(form, "processArticleSubmission", worker, new FileSelectedEventArgs { Segment = segment });
+			TestSupport.Call(form, "segmentChecked", worker, new FileSelectedEventArgs { Segment = segment });
 			Assert.Equal(10, segment.Node.ImageIndex);
 
 			// The synchronized add attaches a handler to an event that has none yet.
