@@ -20,7 +20,7 @@ public sealed class NzbDownloadForm : Form
 
     private TcpClient client;
     private bool hasInternet = false;
-    private NetworkStream xstream;
+    private NetworkStream networkStream;
     private StreamReader reader;
     private StreamWriter writer;
     private ServerListboxItem[] servers;
@@ -29,7 +29,7 @@ public sealed class NzbDownloadForm : Form
     private string temporaryNZB = string.Empty;
     private bool _stopDownload = false;
     private bool _skipDownload = false;
-    private ListViewItem _backfillItem = null;
+    private ListViewItem _downloadItem = null;
 
     private IContainer components;
     private GroupBox serverGroupBox;
@@ -120,20 +120,20 @@ public sealed class NzbDownloadForm : Form
             this.Invoke((Action)delegate { this.EndBusy(); });
             return;
         }
-        _backfillItem = this.nzbFileSelect.CheckedItems[0];
+        _downloadItem = this.nzbFileSelect.CheckedItems[0];
         this._stopDownload = false;
 
 
-        Thread thread = new Thread(new ThreadStart(this.World));
+        Thread thread = new Thread(new ThreadStart(this.DownloadFirstSegment));
         thread.Start();
     }
 
-    private void World()
+    private void DownloadFirstSegment()
     {
         NzbFileInfo entry = null;
-        if (_backfillItem != null)
+        if (_downloadItem != null)
         {
-            entry = (NzbFileInfo)_backfillItem.Tag;
+            entry = (NzbFileInfo)_downloadItem.Tag;
         }
 
         if (this.Connect())
@@ -391,20 +391,20 @@ public sealed class NzbDownloadForm : Form
 
     private void selectAll_Click(object sender, EventArgs e)
     {
-        SortedList<string, ListViewItem> sl = new SortedList<string, ListViewItem>(50);
+        SortedList<string, ListViewItem> videoFiles = new SortedList<string, ListViewItem>(50);
         foreach (ListViewItem li in this.nzbFileSelect.Items)
         {
             li.Checked = false;
             if (li.Name.EndsWith(".mkv"))
             {
-                sl.Add(li.Name, li);
+                videoFiles.Add(li.Name, li);
             }
         }
-        if (sl.Count >= 1)
+        if (videoFiles.Count >= 1)
         {
-            var rarFile = sl.First();
-            rarFile.Value.Checked = true;
-            this.SetStatus("Added \"" + rarFile.Key);
+            var firstVideo = videoFiles.First();
+            firstVideo.Value.Checked = true;
+            this.SetStatus("Added \"" + firstVideo.Key);
         }
         else
         {
@@ -463,7 +463,7 @@ public sealed class NzbDownloadForm : Form
     {
         try
         {
-            String rrr = string.Empty;
+            String response = string.Empty;
             //Connect to the server
             this.client = new TcpClient();
 
@@ -494,9 +494,9 @@ public sealed class NzbDownloadForm : Form
                 }
                 else
                 {
-                    xstream = client.GetStream();
-                    reader = new StreamReader(xstream, Encoding.Default);
-                    writer = new StreamWriter(xstream);
+                    networkStream = client.GetStream();
+                    reader = new StreamReader(networkStream, Encoding.Default);
+                    writer = new StreamWriter(networkStream);
                 }
 
 
@@ -527,11 +527,11 @@ public sealed class NzbDownloadForm : Form
                 //message/response
                 writer.WriteLine("AUTHINFO USER " + stripLineBreaks(this.settings.username));
                 writer.Flush();
-                rrr = reader.ReadLine();
+                response = reader.ReadLine();
 
-                if (!rrr.StartsWith("381"))
+                if (!response.StartsWith("381"))
                 {
-                    this.failMessage = "Authenication problem: " + rrr;
+                    this.failMessage = "Authenication problem: " + response;
                     hasInternet = false;
                     this.client.Close();
                     return false;
@@ -540,17 +540,17 @@ public sealed class NzbDownloadForm : Form
                 //message/response
                 writer.WriteLine("AUTHINFO PASS " + stripLineBreaks(this.settings.password));
                 writer.Flush();
-                rrr = reader.ReadLine();
+                response = reader.ReadLine();
 
-                if (!rrr.StartsWith("281"))
+                if (!response.StartsWith("281"))
                 {
-                    this.failMessage = "Authenication problem: " + rrr;
+                    this.failMessage = "Authenication problem: " + response;
                     writer.WriteLine("QUIT");
                     writer.Flush();
                     try
                     {
                         reader.Close();
-                        xstream.Close();
+                        networkStream.Close();
                     }
                     catch (Exception) { }
 
