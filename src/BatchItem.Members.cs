@@ -1,17 +1,17 @@
 internal sealed partial class BatchItem {
 	public void SetFilename(string filename) {
-		statusWindow = filename;
+		fileName = filename;
 	}
 
 	public string GetFilename() {
-		return statusWindow;
+		return fileName;
 	}
 
 	public void SetStats(ProgressStats stats) {
-		info = stats;
+		this.stats = stats;
 	}
 
 	public ProgressStats GetStats() {
-		return info;
+		return stats;
 	}
 }

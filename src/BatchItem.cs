@@ -1,11 +1,11 @@
 internal sealed partial class BatchItem {
 
-	private string statusWindow = string.Empty;
+	private string fileName = string.Empty;
 	/// <summary>
 	/// It is allocated at construction, so its counters exist, all at zero, before any update.
 	/// </summary>
-	private ProgressStats info = new ProgressStats();
-	private NZBcc.ServerListboxItem sc;
+	private ProgressStats stats = new ProgressStats();
+	private NZBcc.ServerListboxItem server;
 
 	public BatchItem() {
 	}

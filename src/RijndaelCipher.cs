@@ -5,21 +5,21 @@ using System.Security.Cryptography;
 
 internal sealed class RijndaelCipher : IDisposable
 {
-    private Rijndael tp;
-    private UTF8Encoding tq;
+    private Rijndael rijndael;
+    private UTF8Encoding encoding;
 
     public RijndaelCipher(byte[] Key, byte[] IV)
     {
-        tq = new UTF8Encoding();
-        tp = Rijndael.Create();
-        tp.Key = Key;
-        tp.IV = IV;
+        encoding = new UTF8Encoding();
+        rijndael = Rijndael.Create();
+        rijndael.Key = Key;
+        rijndael.IV = IV;
     }
 
     public byte[] Encrypt(string data)
     {
-        byte[] bytes = tq.GetBytes(data);
-        using (ICryptoTransform encryptor = tp.CreateEncryptor())
+        byte[] bytes = encoding.GetBytes(data);
+        using (ICryptoTransform encryptor = rijndael.CreateEncryptor())
         {
             using (MemoryStream encryptStream = new MemoryStream())
             {
@@ -38,7 +38,7 @@ internal sealed class RijndaelCipher : IDisposable
 
     public string Decrypt(byte[] encryptedBytes)
     {
-        using (ICryptoTransform decryptor = tp.CreateDecryptor())
+        using (ICryptoTransform decryptor = rijndael.CreateDecryptor())
         {
             using (MemoryStream decryptStream = new MemoryStream())
             {
@@ -49,7 +49,7 @@ internal sealed class RijndaelCipher : IDisposable
                     decryptStream.Position = 0;
                     byte[] decryptedBytes = new byte[decryptStream.Length];
                     decryptStream.Read(decryptedBytes, 0, decryptedBytes.Length);
-                    return tq.GetString(decryptedBytes);
+                    return encoding.GetString(decryptedBytes);
                 }
             }
         }
@@ -57,9 +57,9 @@ internal sealed class RijndaelCipher : IDisposable
 
     public void Dispose()
     {
-        if (tp != null)
+        if (rijndael != null)
         {
-            tp.Dispose();
+            rijndael.Dispose();
         }
     }
 }
