@@ -14,14 +14,14 @@ internal sealed class NzbParser
             document.XmlResolver = null;
             document.Load(fileName);
             System.Collections.Generic.List<NzbFileInfo> list = new System.Collections.Generic.List<NzbFileInfo>(200);
-            System.Xml.XmlNodeList elementsByTagName = document.GetElementsByTagName("file");
+            System.Xml.XmlNodeList fileNodes = document.GetElementsByTagName("file");
             NzbFileInfo item = new NzbFileInfo();
             item.Index = index++;
-            foreach (System.Xml.XmlNode node in elementsByTagName)
+            foreach (System.Xml.XmlNode fileNode in fileNodes)
             {
-                item.FileName = node.Attributes["subject"].InnerText;
-                item.Date = node.Attributes["date"].InnerText;
-                item.Poster = node.Attributes["poster"].InnerText;
+                item.FileName = fileNode.Attributes["subject"].InnerText;
+                item.Date = fileNode.Attributes["date"].InnerText;
+                item.Poster = fileNode.Attributes["poster"].InnerText;
                 Match match = Regex.Match(item.FileName, "\"([a-zA-Z\\.]+@[a-zA-Z\\.]+)\"");
                 if (match.Success)
                 {
@@ -31,22 +31,22 @@ internal sealed class NzbParser
                 {
                     item.HasRecoveryFiles = true;
                 }
-                foreach (System.Xml.XmlNode node2 in node.ChildNodes)
+                foreach (System.Xml.XmlNode childNode in fileNode.ChildNodes)
                 {
-                    if (node2.Name == "groups")
+                    if (childNode.Name == "groups")
                     {
-                        foreach (System.Xml.XmlNode node3 in node2.ChildNodes)
+                        foreach (System.Xml.XmlNode groupNode in childNode.ChildNodes)
                         {
-                            item.Groups.Add(node3.InnerText);
+                            item.Groups.Add(groupNode.InnerText);
                         }
                     }
-                    if (node2.Name == "segments")
+                    if (childNode.Name == "segments")
                     {
-                        foreach (System.Xml.XmlNode node4 in node2.ChildNodes)
+                        foreach (System.Xml.XmlNode segmentNode in childNode.ChildNodes)
                         {
-                            int result = 0;
-                            int.TryParse(node4.Attributes["number"].InnerText, out result);
-                            item.Segments.Add(new SyncNodeState { MessageId = node4.InnerText, IsFound = false, ByteCount = int.Parse(node4.Attributes["bytes"].InnerText), NumberText = node4.Attributes["number"].InnerText, Number = result });
+                            int number = 0;
+                            int.TryParse(segmentNode.Attributes["number"].InnerText, out number);
+                            item.Segments.Add(new SyncNodeState { MessageId = segmentNode.InnerText, IsFound = false, ByteCount = int.Parse(segmentNode.Attributes["bytes"].InnerText), NumberText = segmentNode.Attributes["number"].InnerText, Number = number });
                         }
                     }
                 }
