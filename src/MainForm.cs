@@ -262,7 +262,6 @@ public sealed class MainForm : System.Windows.Forms.Form
 		{
 			request = new FileCheck();
 			request.goback = providerComboBox.SelectedIndex; request.api=1; request.command = "nzbcheck";
-			request.goback = providerComboBox.SelectedIndex;
 			request.hash = CheckService.ComputeFileHash(entry.batchObject.GetFilename());
 			entry.hash = request.hash;
 			request.checks = new NZBCheck[]{};
