@@ -125,13 +125,13 @@ internal sealed class CheckService
 		}
 	}
 
-	internal static string ComputeFileHash(string fulpath)
+	internal static string ComputeFileHash(string fullPath)
 	{
 		SHA384Managed sha = new SHA384Managed();
 		FileStream fstrm = null;
 		try
 		{
-			fstrm = new FileStream(fulpath, FileMode.Open, FileAccess.Read);
+			fstrm = new FileStream(fullPath, FileMode.Open, FileAccess.Read);
 			MemoryStream mstrm = new MemoryStream();
 			byte[] buf = new byte[fstrm.Length];
             System.IO.BinaryReader bnr = new System.IO.BinaryReader(fstrm);
