@@ -4,33 +4,33 @@ using System.Reflection;
 
 public sealed partial class AboutForm {
 	private void InitializeComponent() {
-		this.label1 = new System.Windows.Forms.Label();
-		this.label2 = new System.Windows.Forms.Label();
-		this.label3 = new System.Windows.Forms.Label();
+		this.copyrightLabel = new System.Windows.Forms.Label();
+		this.versionLabel = new System.Windows.Forms.Label();
+		this.authorLabel = new System.Windows.Forms.Label();
 		this.lblCompiled = new System.Windows.Forms.Label();
 		this.btnOK = new System.Windows.Forms.Button();
 		this.SuspendLayout();
 		// 
-		// label1
+		// copyrightLabel
 		// 
-		this.label1.AutoSize = true;
-		this.label1.Location = new System.Drawing.Point(12, 15);
-		this.label1.Name = "label1";
-		this.label1.TabIndex = 0;
+		this.copyrightLabel.AutoSize = true;
+		this.copyrightLabel.Location = new System.Drawing.Point(12, 15);
+		this.copyrightLabel.Name = "copyrightLabel";
+		this.copyrightLabel.TabIndex = 0;
 		// 
-		// label2
+		// versionLabel
 		// 
-		this.label2.AutoSize = true;
-		this.label2.Location = new System.Drawing.Point(12, 40);
-		this.label2.Name = "label2";
-		this.label2.TabIndex = 1;
+		this.versionLabel.AutoSize = true;
+		this.versionLabel.Location = new System.Drawing.Point(12, 40);
+		this.versionLabel.Name = "versionLabel";
+		this.versionLabel.TabIndex = 1;
 		// 
-		// label3
+		// authorLabel
 		// 
-		this.label3.AutoSize = true;
-		this.label3.Location = new System.Drawing.Point(12, 65);
-		this.label3.Name = "label3";
-		this.label3.TabIndex = 2;
+		this.authorLabel.AutoSize = true;
+		this.authorLabel.Location = new System.Drawing.Point(12, 65);
+		this.authorLabel.Name = "authorLabel";
+		this.authorLabel.TabIndex = 2;
 		// 
 		// lblCompiled
 		// 
@@ -55,9 +55,9 @@ public sealed partial class AboutForm {
 		this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
 		this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 		this.ClientSize = new System.Drawing.Size(324, 155);
-		this.Controls.Add(this.label1);
-		this.Controls.Add(this.label2);
-		this.Controls.Add(this.label3);
+		this.Controls.Add(this.copyrightLabel);
+		this.Controls.Add(this.versionLabel);
+		this.Controls.Add(this.authorLabel);
 		this.Controls.Add(this.lblCompiled);
 		this.Controls.Add(this.btnOK);
 		this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;

@@ -5,9 +5,9 @@ using System.Windows.Forms;
 /// </summary>
 public sealed partial class AboutForm : System.Windows.Forms.Form {
 	private System.ComponentModel.IContainer components;
-	private System.Windows.Forms.Label label1;
-	private System.Windows.Forms.Label label2;
-	private System.Windows.Forms.Label label3;
+	private System.Windows.Forms.Label copyrightLabel;
+	private System.Windows.Forms.Label versionLabel;
+	private System.Windows.Forms.Label authorLabel;
 	private System.Windows.Forms.TextBox txtNewPassword;
 	private System.Windows.Forms.Button btnCancel;
 	private System.Windows.Forms.Button btnOK;
@@ -28,9 +28,9 @@ public sealed partial class AboutForm : System.Windows.Forms.Form {
 		// This must follow InitializeComponent, which creates the labels written below. Each
 		// format string is resolved at run time and takes one argument.
 		this.Text = string.Format(StringResolver.ResolveString(838238279), GetProductTitle());
-		label1.Text = GetCopyrightText();
-		label2.Text = string.Format(StringResolver.ResolveString(838238295), GetVersionText());
-		label3.Text = GetAuthorText();
+		copyrightLabel.Text = GetCopyrightText();
+		versionLabel.Text = string.Format(StringResolver.ResolveString(838238295), GetVersionText());
+		authorLabel.Text = GetAuthorText();
 		this.lblCompiled.Text = string.Format(StringResolver.ResolveString(838238311), GetCompiledDate());
 	}
 

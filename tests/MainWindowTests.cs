@@ -84,8 +84,8 @@ public class MainWindowTests {
 	public void AboutBoxShowsTheAssemblysCopyrightAndCompany() {
 		using (AboutForm about = new AboutForm()) {
 			Assembly program = typeof(AboutForm).Assembly;
-			Assert.Equal(((AssemblyCopyrightAttribute)Attribute.GetCustomAttribute(program, typeof(AssemblyCopyrightAttribute))).Copyright, TestSupport.Get<Label>(about, "label1").Text);
-			Assert.Equal(((AssemblyCompanyAttribute)Attribute.GetCustomAttribute(program, typeof(AssemblyCompanyAttribute))).Company, TestSupport.Get<Label>(about, "label3").Text);
+			Assert.Equal(((AssemblyCopyrightAttribute)Attribute.GetCustomAttribute(program, typeof(AssemblyCopyrightAttribute))).Copyright, TestSupport.Get<Label>(about, "copyrightLabel").Text);
+			Assert.Equal(((AssemblyCompanyAttribute)Attribute.GetCustomAttribute(program, typeof(AssemblyCompanyAttribute))).Company, TestSupport.Get<Label>(about, "authorLabel").Text);
 		}
 	}
 }
