@@ -4,7 +4,7 @@
  * CheckArticle about each segment in order, in Stat or Head mode. On a miss it can switch
  * serverSettings to each usable backup in backupServers and afterwards reconnect to the primary.
  * Results leave only through four events: articleChecked for each segment, fileChecked once at
- * the end, errorOccurred for messages and connectionFailed for a refused login. SetSession,
+ * the end, errorOccurred for messages and connectionFailed for a refused login. SetFile,
  * SetServerSettings and SetProtocolMode must be called before ProcessQueue.
  */
 using System;
@@ -37,7 +37,7 @@ internal sealed class DownloadWorker {
 	private EventHandler articleChecked;
 	private EventHandler connectionFailed;
 	private EventHandler errorOccurred;
-	private NzbFileInfo session;
+	private NzbFileInfo file;
 	/// <summary>
 	/// Only Stat and Head send anything. With any other mode, CheckArticle sends nothing and every
 	/// segment is treated as missing.
@@ -188,12 +188,12 @@ internal sealed class DownloadWorker {
 	/// <summary>
 	/// This is the file whose Segments ProcessQueue walks and whose flags and name maps it updates.
 	/// </summary>
-	internal void SetSession(NzbFileInfo info) {
-		this.session = info;
+	internal void SetFile(NzbFileInfo info) {
+		this.file = info;
 	}
 
-	internal NzbFileInfo GetSession() {
-		return this.session;
+	internal NzbFileInfo GetFile() {
+		return this.file;
 	}
 
 	/// <summary>
@@ -345,19 +345,19 @@ internal sealed class DownloadWorker {
 	}
 
 	private void raiseFileChecked(string message, bool complete) {
-		// Records the primary server's name and host once per session before completion is
+		// Records the primary server's name and host once per file before completion is
 		// reported.
-		if (!this.session.Servers.ContainsKey(this.serverSettings.ServerName)) {
-			this.session.Servers.Add(this.serverSettings.ServerName, this.serverSettings.HostName);
+		if (!this.file.Servers.ContainsKey(this.serverSettings.ServerName)) {
+			this.file.Servers.Add(this.serverSettings.ServerName, this.serverSettings.HostName);
 		}
-		this.session.IsChecked = true;
+		this.file.IsChecked = true;
 		if (this.fileChecked != null) {
 			FileSelectedEventArgs e = new FileSelectedEventArgs();
 			e.Message = message;
 			// This is true only when every segment was found, as computed at the end of
 			// ProcessQueue.
 			e.IsHandled = complete;
-			e.File = this.session;
+			e.File = this.file;
 			this.fileChecked(this, e);
 		}
 	}
@@ -410,7 +410,7 @@ internal sealed class DownloadWorker {
 			// raised.
 			if (this.Connect()) {
 				int foundCount = 0;
-				for (int index = 0; index < this.session.Segments.Count; index++) {
+				for (int index = 0; index < this.file.Segments.Count; index++) {
 					// Cancelling sends the resolved command, reads one reply line, closes the
 					// streams and returns. No articleChecked or fileChecked is raised for the
 					// remaining segments.
@@ -428,7 +428,7 @@ internal sealed class DownloadWorker {
 						return;
 					}
 
-					SyncNodeState state = this.session.Segments[index];
+					SyncNodeState state = this.file.Segments[index];
 					bool found = false;
 					// The loop body runs at most once: a hit exits the loop, and both miss paths
 					// end in break.
@@ -468,12 +468,12 @@ internal sealed class DownloadWorker {
 										}
 										// FillServerCount rises once for each backup that accepted a
 										// connection, whether or not it had the segment.
-										this.session.FillServerCount++;
-										if (!this.session.Servers.ContainsKey(backup.ServerName)) {
-											this.session.Servers.Add(backup.serverName, backup.HostName);
+										this.file.FillServerCount++;
+										if (!this.file.Servers.ContainsKey(backup.ServerName)) {
+											this.file.Servers.Add(backup.serverName, backup.HostName);
 										}
-										if (!this.session.FillServers.ContainsKey(backup.ServerName)) {
-											this.session.FillServers.Add(backup.serverName, backup.HostName);
+										if (!this.file.FillServers.ContainsKey(backup.ServerName)) {
+											this.file.FillServers.Add(backup.serverName, backup.HostName);
 										}
 										this.Disconnect();
 									}
@@ -494,8 +494,8 @@ internal sealed class DownloadWorker {
 				}
 
 				// An empty segment list gives 0 == 0, so such a file counts as complete.
-				this.session.IsComplete = foundCount == this.session.Segments.Count;
-				this.raiseFileChecked(this.session.FileName, this.session.IsComplete);
+				this.file.IsComplete = foundCount == this.file.Segments.Count;
+				this.raiseFileChecked(this.file.FileName, this.file.IsComplete);
 			}
 		}
 		catch (Exception ex) {
@@ -573,7 +573,7 @@ internal sealed class DownloadWorker {
 	private void raiseConnectionFailed(string str) {
 		if (this.connectionFailed != null) {
 			FileSelectedEventArgs e = new FileSelectedEventArgs();
-			e.File = this.session;
+			e.File = this.file;
 			e.Title = str;
 			this.connectionFailed(this, e);
 		}

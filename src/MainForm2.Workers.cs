@@ -29,7 +29,7 @@ public sealed partial class MainForm2 {
 
 	private sealed partial class ConnectWorker {
 		public void Prepare() {
-			showSegmentsUnchecked(worker.GetSession());
+			showSegmentsUnchecked(worker.GetFile());
 		}
 	}
 
@@ -61,7 +61,7 @@ public sealed partial class MainForm2 {
 		}
 
 		public void MarkMissing() {
-			owner.updateResultPanel(worker.GetSession().Index, 1);
+			owner.updateResultPanel(worker.GetFile().Index, 1);
 		}
 
 		/// <summary>
@@ -72,19 +72,19 @@ public sealed partial class MainForm2 {
 		}
 
 		public void MarkPrimary() {
-			owner.updateResultPanel(worker.GetSession().Index, 2);
+			owner.updateResultPanel(worker.GetFile().Index, 2);
 		}
 
 		public void MarkFill() {
-			owner.updateResultPanel(worker.GetSession().Index, 3);
+			owner.updateResultPanel(worker.GetFile().Index, 3);
 		}
 
 		public void PrepareNext() {
-			showSegmentsUnchecked(worker.GetSession());
+			showSegmentsUnchecked(worker.GetFile());
 		}
 
 		public void ShowStarted() {
-			SetNodeImage(worker.GetSession().Node, 12);
+			SetNodeImage(worker.GetFile().Node, 12);
 		}
 	}
 }

@@ -250,7 +250,7 @@ public sealed partial class MainForm2 : Form	{
 			
 			DownloadWorker con = new DownloadWorker();
 			con.SetProtocolMode( this.settingsWindow.GetDownloadMode() );
-			con.SetSession( this.MasterQueue.Dequeue() );
+			con.SetFile( this.MasterQueue.Dequeue() );
 			con.SetServerSettings( this.settingsWindow.GetDefaultSettings() );
 			con.SetServers( this.settingsWindow.GetServerItems() );
 			con.SetRetryEnabled( this.settingsWindow.IsServerTraversal() );
@@ -262,8 +262,8 @@ public sealed partial class MainForm2 : Form	{
 			connectWorker.worker.AddArticleChecked( new EventHandler( segmentChecked ) );
 			connectWorker.worker.AddErrorOccurred( new EventHandler( logEntryReceived ) );
 			ThreadStart start = new ThreadStart( connectWorker.worker.ProcessQueue );
-			connectWorker.worker.GetSession().Node.ImageIndex = 12;
-			connectWorker.worker.GetSession().Node.SelectedImageIndex = 12;
+			connectWorker.worker.GetFile().Node.ImageIndex = 12;
+			connectWorker.worker.GetFile().Node.SelectedImageIndex = 12;
 			new Thread( start ).Start();
 
 			this.Connections.Add( connectWorker.worker );
@@ -357,7 +357,7 @@ public sealed partial class MainForm2 : Form	{
 				bool AllThreadsStopped = false;
 				for ( int i = 0; !AllThreadsStopped && i < 100; i++ ) {
 					foreach (DownloadWorker c in Connections) {
-						AllThreadsStopped = c.GetSession().IsChecked;
+						AllThreadsStopped = c.GetFile().IsChecked;
 						if (!AllThreadsStopped) {
 							System.Threading.Thread.Yield();
 							System.Threading.Thread.Sleep( 50 );
@@ -554,16 +554,16 @@ public sealed partial class MainForm2 : Form	{
 			restarter.eventArgs = (FileSelectedEventArgs)e;
 			this.Invoke( new Action( restarter.ShowProgress ) );
 			restarter.worker = (DownloadWorker)sender;
-			if ( !restarter.worker.GetSession().IsComplete ) {
+			if ( !restarter.worker.GetFile().IsComplete ) {
 				this.Invoke( new Action( restarter.MarkMissing ) );
 				this.Invoke( new Action( restarter.ReportMissing ) );
-			} else if ( restarter.worker.GetSession().FillServerCount == 0 ) {
+			} else if ( restarter.worker.GetFile().FillServerCount == 0 ) {
 				this.Invoke( new Action( restarter.MarkPrimary ) );
 			} else {
 				this.Invoke( new Action( restarter.MarkFill ) );
 			}
 			if ( MasterQueue.Count > 0 ) {
-				restarter.worker.SetSession( MasterQueue.Dequeue() );
+				restarter.worker.SetFile( MasterQueue.Dequeue() );
 				ThreadStart start = new ThreadStart( restarter.worker.ProcessQueue );
 				this.Invoke( new Action( restarter.PrepareNext ) );
 				new Thread( start ).Start();
@@ -613,7 +613,7 @@ public sealed partial class MainForm2 : Form	{
 		NZBcc.Properties.Settings.Default.Save();
 	}
 	
-	private void configToolStripMenuItem1_Click(object sender, EventArgs e)
+	private void settingsButton_Click(object sender, EventArgs e)
 	{
 		settingsWindow.ShowDialog(this);
 	}
@@ -793,11 +793,11 @@ public sealed partial class MainForm2 : Form	{
 
 	private void loadBtn_Click(object sender, EventArgs e)
 	{
-		MainForm statsForm = new MainForm();
+		MainForm availabilityForm = new MainForm();
 		if ( settingsWindow.IsCommunityEffort() )
 		{
-			statsForm.LoadRows( rowListGrid.Rows );
-			statsForm.ShowDialog( this );
+			availabilityForm.LoadRows( rowListGrid.Rows );
+			availabilityForm.ShowDialog( this );
 		}
 		else
 		{
@@ -1451,7 +1451,7 @@ public sealed partial class MainForm2 : Form	{
 		this.settingsButton.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
 		this.toolTip.SetToolTip(this.settingsButton, StringResolver.ResolveString(838244819));
 		this.settingsButton.UseVisualStyleBackColor = true;
-		this.settingsButton.Click += new System.EventHandler(this.configToolStripMenuItem1_Click);
+		this.settingsButton.Click += new System.EventHandler(this.settingsButton_Click);
 		// 
 		// aboutButton
 		// 

@@ -56,13 +56,13 @@ public class CheckHelperTests {
 			files[0].FillServerCount = 1;
 			files[0].Servers.Add("Main", "news.example.com");
 			files[0].Servers.Add("Fill", "fill.example.com");
-			worker.SetSession(files[0]);
+			worker.SetFile(files[0]);
 			TestSupport.Call(form, "fileCompleted", worker, new FileSelectedEventArgs { File = files[0], Message = files[0].FileName });
 			Assert.Equal(13, files[0].Node.ImageIndex);
 			Assert.StartsWith("news.example.com", files[0].ServersNode.Text);
 			Assert.EndsWith("fill.example.com", files[0].ServersNode.Text);
 
-			worker.SetSession(files[1]);
+			worker.SetFile(files[1]);
 			TestSupport.Call(form, "fileCompleted", worker, new FileSelectedEventArgs { File = files[1], Message = files[1].FileName });
 			Assert.Equal(11, files[1].Node.ImageIndex);
 			Assert.Contains(files[1].FileName, TestSupport.Get<TextBox>(form, "status").Text);
