@@ -135,11 +135,11 @@ public sealed partial class MainForm2 : Form	{
 		segmentCountTextBox.Text = segmentCount.ToString();
 		string sizeText = string.Empty;
 		if (totalBytes >= 1262485504L) {
-			sizeText = string.Format(StringResolver.ResolveString(838242311), (decimal)totalBytes / 1073741824m);
+			sizeText = string.Format(StringResolver.ResolveString(838242311), totalBytes / 1073741824m);
 		} else if (totalBytes >= 1048576L) {
-			sizeText = string.Format(StringResolver.ResolveString(838242324), (decimal)totalBytes / 1048576m);
+			sizeText = string.Format(StringResolver.ResolveString(838242324), totalBytes / 1048576m);
 		} else if (totalBytes >= 1024L) {
-			sizeText = string.Format(StringResolver.ResolveString(838242345), (decimal)totalBytes / 1024m);
+			sizeText = string.Format(StringResolver.ResolveString(838242345), totalBytes / 1024m);
 		} else {
 			sizeText = string.Format(StringResolver.ResolveString(838242366), totalBytes);
 		}

@@ -54,17 +54,17 @@ internal sealed class TemplateCell : DataGridViewImageCell {
 			gradientBrush = new LinearGradientBrush(barRect, startColor, Color.LightGreen, gradientMode);
 			graphics.FillRectangle(gradientBrush, barRect);
 			gradientBrush.Dispose();
-			graphics.DrawString(percentage.ToString() + StringResolver.ResolveString(838241147), cellStyle.Font, foreBrush, (float)(cellBounds.X + (cellBounds.Width - 15) / 2), (float)(cellBounds.Y + 2));
+			graphics.DrawString(percentage.ToString() + StringResolver.ResolveString(838241147), cellStyle.Font, foreBrush, cellBounds.X + (cellBounds.Width - 15) / 2, cellBounds.Y + 2);
 			return;
 		}
 
 		// When there is no bar, text on the current row uses the selection fore colour, and any
 		// other row, or every row while there is no current one, uses the normal fore colour.
 		if (this.DataGridView.CurrentRow != null && this.DataGridView.CurrentRow.Index == rowIndex) {
-			graphics.DrawString(percentage.ToString() + StringResolver.ResolveString(838241147), cellStyle.Font, new SolidBrush(cellStyle.SelectionForeColor), (float)(cellBounds.X + (cellBounds.Width - 15) / 2), (float)(cellBounds.Y + 2));
+			graphics.DrawString(percentage.ToString() + StringResolver.ResolveString(838241147), cellStyle.Font, new SolidBrush(cellStyle.SelectionForeColor), cellBounds.X + (cellBounds.Width - 15) / 2, cellBounds.Y + 2);
 			return;
 		}
 
-		graphics.DrawString(percentage.ToString() + StringResolver.ResolveString(838241147), cellStyle.Font, foreBrush, (float)(cellBounds.X + (cellBounds.Width - 15) / 2), (float)(cellBounds.Y + 2));
+		graphics.DrawString(percentage.ToString() + StringResolver.ResolveString(838241147), cellStyle.Font, foreBrush, cellBounds.X + (cellBounds.Width - 15) / 2, cellBounds.Y + 2);
 	}
 }
